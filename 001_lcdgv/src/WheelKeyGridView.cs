@@ -1,0 +1,23 @@
+internal sealed class WheelKeyGridView : System.Windows.Forms.DataGridView
+{
+	private bool noHWheel = false;
+
+	protected override void OnMouseWheel( System.Windows.Forms.MouseEventArgs ev )
+	{
+		// When set, normal wheel scrolling applies; otherwise the wheel is turned into key presses
+		// by direction.
+		if ( noHWheel )
+		{
+			base.OnMouseWheel( ev );
+		}
+
+		else if ( ev.Delta < 0 )
+		{
+			System.Windows.Forms.SendKeys.Send( StringTable.DecString( -1636201823 ) ); 
+		}
+		else
+		{
+			System.Windows.Forms.SendKeys.Send( StringTable.DecString( -1636201802 ) );
+		}
+	}
+}

@@ -1,0 +1,216 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Drawing;
+using lcdgv;
+
+internal sealed partial class RecordListForm : Form
+{
+    private ListSession _session;
+
+    public RecordListForm()
+    {
+        InitializeComponent();
+    }
+
+    /// <summary>
+    /// Session must be set before Load, because ConfigureGrid dereferences it throughout.
+    /// </summary>
+    public ListSession Session()
+    {
+        return _session;
+    }
+
+    public void Session(ListSession session)
+    {
+        _session = session;
+    }
+
+    // Procedures
+
+    public void ConfigureGrid()
+    {
+        // When avv() is true, the edit, delete and insert buttons and their separators are hidden.
+        toolStripEdit.Visible = !Session().avv();
+        toolStripDelete.Visible = !Session().avv();
+        toolStripInsert.Visible = !Session().avv();
+        toolStripSeparatorEdit.Visible = !Session().avv();
+        toolStripSeparatorDelete.Visible = !Session().avv();
+        toolStripSeparatorInsert.Visible = !Session().avv();
+
+        RefreshTitle();
+
+        lCGrid.InterlockingSignal = StringLookup.cq(-860822765);
+        lCGrid.SetGridSimpleColors();
+        lCGrid.dgwMain.RowHeadersVisible = false;
+        lCGrid.AddColumn(StringLookup.cq(-860820125), StringLookup.cq(-860820125), true, 300);
+        lCGrid.AddColumn(StringLookup.cq(-860820306), StringLookup.cq(-860820306), false, 150);
+        lCGrid.AddColumn(StringLookup.cq(-860820146), StringLookup.cq(-860817440), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringLookup.cq(-860820247), true, 120);
+        lCGrid.AddColumn(StringLookup.cq(-860820100), StringLookup.cq(-860817645), true, 60);
+        lCGrid.AddColumn(StringLookup.cq(-860820329), StringLookup.cq(-860821066), false, 150);
+        lCGrid.AddColumn(StringLookup.cq(-860826071), StringLookup.cq(-860817660), true, 150);
+        lCGrid.AddColumn(StringLookup.cq(-860820346), StringLookup.cq(-860820346), false, 150);
+        lCGrid.AddColumn(StringLookup.cq(-860820300), StringLookup.cq(-860820300), false, 100);
+        lCGrid.AddColumn(StringLookup.cq(-860820260), StringLookup.cq(-860821056), false, 150);
+        lCGrid.AddColumn(StringLookup.cq(-860820269), StringLookup.cq(-860817621), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringLookup.cq(-860817582), false, 120);
+        lCGrid.AddColumn(StringLookup.cq(-860820228), StringLookup.cq(-860817595), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringLookup.cq(-860817582), true, 120);
+        lCGrid.AddColumn(StringLookup.cq(-860820179), StringLookup.cq(-860820925), false, 60);
+        lCGrid.AddColumn(StringLookup.cq(-860820129), StringLookup.cq(-860817550), false, 60);
+
+        lCGrid.dgwMain.DefaultCellStyle.Font = lblTitle.Font;
+
+        // A 32-pixel row fits the 12-point Tahoma font borrowed from the title.
+        lCGrid.dgwMain.RowTemplate.Height = 32;
+
+        lCGrid.ScrollDataChanged += new EventHandler(LCGrid_ScrollDataChanged);
+
+        lCGrid.dgwMain.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(LCGrid_CellMouseDoubleClick);
+
+        // The saved column layout is applied before binding; FormClosed writes it back.
+        DataHelper.mt(lCGrid.dgwMain, Session().aga().aws().aeh());
+
+        lCGrid.dgwMain.DataSource = Session().avt();
+
+        RefreshButtons();
+    }
+
+    private void LCGrid_ScrollDataChanged(object sender, EventArgs e)
+    {
+        RefreshButtons();
+    }
+
+    private void LCGrid_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+    {
+        // RowIndex -1 is the column header row, so double-clicking a header to sort does not open
+        // the editor.
+        if (e.RowIndex == -1)
+            return;
+
+        toolStripEdit.PerformClick();
+    }
+
+    private void RefreshButtons()
+    {
+        if (lCGrid.dgwMain.DataSource != null)
+        {
+            // An empty list disables Edit and Delete, because their handlers cast
+            // BindingSource.Current, which is null with no rows.
+            bool b = ((BindingSource)lCGrid.dgwMain.DataSource).Count > 0;
+            toolStripDelete.Enabled = b;
+            toolStripEdit.Enabled = b;
+        }
+    }
+
+    private void RefreshTitle()
+    {
+        lblTitle.Text = string.Format(StringLookup.cq(-860817771), Session().avw());
+    }
+
+    private void RecordListForm_Load(object sender, EventArgs e)
+    {
+        ConfigureGrid();
+    }
+
+    private void RecordListForm_Shown(object sender, EventArgs e)
+    {
+        Application.DoEvents();
+    }
+
+    private void toolStripButtonClose_Click(object sender, EventArgs e)
+    {
+        toolStripButtonClose_Click();
+    }
+
+    private void toolStripButtonClose_Click()
+    {
+        DialogResult = DialogResult.Cancel;
+    }
+
+    private void toolStripEdit_Click(object sender, EventArgs e)
+    {
+        toolStripEdit_Click();
+    }
+
+    private void toolStripEdit_Click()
+    {
+        // This relies on the button being enabled; PerformClick on a disabled or hidden item
+        // raises no Click, so the shortcut keys cannot reach this with an empty list.
+        DataRow r = ((DataRowView)Session().avt().Current).Row;
+
+        RecordEditor D = new RecordEditor(Session().aga(), Session().avu());
+
+        if (D.apt((Guid)r["PCId"]))
+        {
+            r.BeginEdit();
+            r[StringLookup.cq(-860820146)] = D.app();
+            r[StringLookup.cq(-860826071)] = D.apr();
+            // AcceptChanges leaves the updated row unchanged, so the table holds no pending edit
+            // for it.
+            r.AcceptChanges();
+        }
+    }
+
+    private void toolStripDelete_Click(object sender, EventArgs e)
+    {
+        toolStripDelete_Click();
+    }
+
+    private void toolStripDelete_Click()
+    {
+        DataRow r = ((DataRowView)Session().avt().Current).Row;
+
+        RecordEditor D = new RecordEditor(Session().aga(), Session().avu());
+
+        if (D.apy((Guid)r["PCId"]))
+        {
+            // The title is refreshed only after a successful delete, since avw() supplies its
+            // count.
+            r.Delete();
+            RefreshTitle();
+            return;
+        }
+
+        Session().aga().akk(D.fc());
+    }
+
+    private void RecordListForm_KeyDown(object sender, KeyEventArgs e)
+    {
+        // KeyPreview is set, so these keys reach the form before the grid: 27 Esc, 13 Enter, 112
+        // F1, 46 Delete with Shift.
+        if (e.KeyValue == 27)
+        {
+            toolStripClose.PerformClick();
+        }
+
+        if (e.KeyValue == 13)
+        {
+            toolStripEdit.PerformClick();
+        }
+
+        if (e.KeyValue == 112)
+        {
+            toolStripInsert.PerformClick();
+        }
+
+        if (e.Shift == true && e.KeyValue == 46)
+        {
+            toolStripDelete.PerformClick();
+        }
+    }
+
+    private void toolStripInsert_Click(object sender, EventArgs e)
+    {
+        toolStripInsert_Click();
+    }
+
+    private void toolStripInsert_Click()
+    {
+        RecordCreator C = new RecordCreator(Session().aga(), Session().avu());
+        C.awq();
+    }
+
+    private void RecordListForm_FormClosed(object sender, FormClosedEventArgs e)
+    {
+        Session().aga().aws().aeh(DataHelper.mt(lCGrid.dgwMain));
+    }
+}

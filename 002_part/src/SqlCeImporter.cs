@@ -1,0 +1,435 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Xml;
+using System.Data.SqlServerCe;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+/// <summary>
+/// Class that contains method to load data from the older versions of the application.
+/// </summary>
+internal sealed class SqlCeImporter
+{
+	private AppContext2			settings;               //       Application context holding the working folder and status output.
+	private RowDuplicator		targetStore;            //       Main database manager.
+	private string				sourceName;             //       Name of the database to be loaded.							This does NOT include the path to the xml file.
+	private System.Data.DataSet	importedData;           //       Dataset that contains the reference database that was loaded and that we are importing the data from (in legacy xml format).
+	private string				lastError;              //		   Error text.
+
+
+	/// <summary>
+	/// Constructor.
+	/// </summary>
+	/// 
+	public SqlCeImporter(AppContext2 context, RowDuplicator store)
+	{
+        SetSettings(context);
+        SetTargetStore(store);
+	}
+
+
+    /// <summary>
+    ///	Application context.
+    /// </summary>
+    /// 
+    public AppContext2 GetSettings()
+    {
+        return settings;
+    }
+    public void SetSettings(AppContext2 value)
+    {
+        this.settings = value;
+    }
+
+    /// <summary>
+    ///	Manager class for the primary database.
+    /// </summary>
+    /// 
+    public RowDuplicator GetTargetStore()
+    {
+        return targetStore;
+    }
+    public void SetTargetStore(RowDuplicator value)
+    {
+        this.targetStore = value;
+    }
+
+    /// <summary>
+    ///	Name of the source to be loaded.
+    /// </summary>
+    /// 
+    public string GetSourceName()
+    {
+        return sourceName;
+    }
+    public void SetSourceName(string value)
+    {
+        this.sourceName = value;
+    }
+
+
+    /// <summary>
+    ///	loaded reference database (legacy). 
+    /// </summary>
+    /// 
+    public System.Data.DataSet GetImportedData()
+    {
+        return importedData;
+    }
+    public void SetImportedData(System.Data.DataSet value)
+    {
+        this.importedData = value;
+    }
+
+    public int GetExpectedVersion()
+    {
+        // Archives whose version field differs from this value are rejected in DownloadAndLoad.
+        int		result = 1;
+
+        return result;
+    }
+
+    public string GetLastError()
+    {
+        return lastError;
+    }
+    private void SetLastError(string value)
+    {
+        lastError = value;
+    }
+
+
+    public bool ShowConfirmation()
+    {
+        bool		result = false,
+					confirmed;
+
+        using (RestoreDialog dialog = new RestoreDialog())
+        {
+            // The dialog receives this importer so it can read the loaded data before confirming.
+            dialog.Workspace = this;
+
+            // Only OK confirms. Cancel, or closing the dialog, returns false.
+            confirmed = dialog.ShowDialog() == DialogResult.OK;
+        }
+
+        if (confirmed)
+            result = true;
+
+        return result;
+    }
+
+    public bool ImportRecord()
+    {
+        bool				result = false;
+        Guid				uniqueId;
+        string				serialNumber;
+
+
+        // This assumes DownloadAndLoad succeeded. It reads only the first row, and the cast throws
+        // unless the field holds a Guid.
+        uniqueId = (Guid)GetImportedData().Tables[StringLookup.cq(-860828031)].Rows[0][StringLookup.cq(-860827603)];
+        serialNumber = GetImportedData().Tables[StringLookup.cq(-860828031)].Rows[0][StringLookup.cq(-860826049)].ToString();  //     reference serial number
+
+        //   make sure we are not trying to load data from a wrong dbase, but only if the primary dbase was loaded from an existing file (and only load this file, not an xml representation)
+
+        if (GetTargetStore().asf() != Guid.Empty)
+            if (GetTargetStore().asf() != uniqueId)
+            {
+                SetLastError(StringLookup.cq(-860848083));
+
+                return result;
+            }
+
+        // From here on, a false return leaves the earlier steps applied. Nothing in this method
+        // restores rows that were already cleared or inserted.
+        if (!ClearTables())
+            return result;
+
+        // The insert order differs from the order in ClearTables. Both lists must name the same
+        // five tables so that every cleared table is refilled.
+        if (!InsertTable(StringLookup.cq(-860844326)))
+            return result;
+
+        if (!InsertTable(StringLookup.cq(-860844343)))
+            return result;
+
+        if (!InsertTable(StringLookup.cq(-860844289)))
+            return result;
+
+        if (!InsertTable(StringLookup.cq(-860844302)))
+            return result;
+
+        if (!InsertTable(StringLookup.cq(-860844313)))
+            return result;
+
+
+        //  finally, we change the id, serial no and the date saved.
+
+        GetTargetStore().ru(uniqueId);
+        GetTargetStore().rv(serialNumber);
+        GetTargetStore().ru(DateTime.Now);        //       set the last modified field to now
+        GetTargetStore().ry(GetImportedData().Tables[StringLookup.cq(-860828031)].Rows[0][StringLookup.cq(-860823680)].ToString());   //  operator name
+        GetTargetStore().sa(GetImportedData().Tables[StringLookup.cq(-860828031)].Rows[0][StringLookup.cq(-860823607)].ToString());   //  operator firm
+
+        GetTargetStore().asr();
+
+        //    done
+
+        result = true;
+
+        return result;
+    }
+
+    public bool DownloadAndLoad()
+    {
+        bool				result = false;
+
+        string				xmlPath = string.Concat(GetSettings().akl(), StringLookup.cq(-860846792));              //        full path to temporary xml file.
+
+        // A stale file is removed first so that the existence check after extraction proves this
+        // archive produced the file.
+        if (System.IO.File.Exists(xmlPath))
+        {
+            try
+            {
+                System.IO.File.Delete(xmlPath);
+            }
+            catch (Exception ex)
+            {
+                SetLastError(string.Concat(StringLookup.cq(-860844524), ex.Message));
+
+                return result;
+            }
+        }
+
+        ZipArchiver			archiver = new ZipArchiver(GetSourceName(), GetSettings().akl());
+        int					passwordSuffix = 1526;
+
+        archiver.Password = string.Concat(StringLookup.cq(-860846974), passwordSuffix.ToString());
+
+        if (!archiver.Extract())
+        {
+            SetLastError(string.Concat(StringLookup.cq(-860844631), archiver.LastError));
+            
+            return result;
+        }
+
+        // Extraction can succeed without producing the expected file. In that case the archive is
+        // reported with the same message as a missing table.
+        if (!System.IO.File.Exists(xmlPath))
+        {
+            SetLastError(string.Format(StringLookup.cq(-860844700), GetSourceName()));
+            
+            return result;
+        }
+
+        SetImportedData(new System.Data.DataSet());
+
+        try
+        {
+            XmlReaderSettings	readerSettings = new XmlReaderSettings();
+
+            // Any DTD makes reading fail, and with no resolver no external resource is fetched
+            // while parsing.
+            readerSettings.DtdProcessing = DtdProcessing.Prohibit;
+            readerSettings.XmlResolver = null;
+
+            using (XmlReader reader = XmlReader.Create(xmlPath, readerSettings))
+            {
+                GetImportedData().ReadXml(reader);
+            }
+        }
+        catch (Exception ex)
+        {
+            SetLastError(string.Format(StringLookup.cq(-860845184), GetSourceName(), ex.Message));
+            
+            // The temporary file is deleted on both the failure path and the success path, so it
+            // does not outlive the import.
+            System.IO.File.Delete(xmlPath);
+            
+            return result;
+        }
+
+        System.IO.File.Delete(xmlPath);
+
+
+        //     check integrity of the data
+
+
+        if (!GetImportedData().Tables.Contains(StringLookup.cq(-860828031)))
+        {
+            SetLastError(string.Format(StringLookup.cq(-860844700), GetSourceName()));
+            
+            return result;
+        }
+
+        // There is no row-count check here. An empty table throws out of this method instead of
+        // returning false.
+        if (GetImportedData().Tables[StringLookup.cq(-860828031)].Rows[0][StringLookup.cq(-860847024)].ToString() != StringLookup.cq(-860845350))
+        {
+            SetLastError(string.Format(StringLookup.cq(-860845373), GetSourceName()));	// not recognised format
+            
+            return result;
+        }
+
+        // The unboxing cast requires the stored value to be exactly Int32. Any other type throws
+        // InvalidCastException.
+        if (GetExpectedVersion() != (int)GetImportedData().Tables[StringLookup.cq(-860828031)].Rows[0][StringLookup.cq(-860847050)])
+        {
+            SetLastError(StringLookup.cq(-860845591));		// version condition for reject!
+
+            return result;
+        }
+
+        //   success
+
+        result = true;
+        
+        return result;
+    }
+
+
+    /// <summary>
+    ///	Return true if successful.
+    /// </summary>
+    /// 
+    private bool InsertTable(string tableName)
+    {
+        bool				result = false;
+        DataTable			table;
+        StringBuilder		sql;
+        SqlCeCommand		command;
+        int					nameIndex, 
+							columnIndex;
+
+        GetSettings().akj(string.Format(StringLookup.cq(-860845876), tableName), false);
+
+        Application.DoEvents();
+
+
+        // The data set must contain this table. Otherwise the lookup yields null and the column
+        // loop throws.
+        table = GetImportedData().Tables[tableName];
+        sql = new StringBuilder();
+
+        sql.Append(string.Format(StringLookup.cq(-860846037), tableName));
+
+        for (nameIndex = 0; nameIndex < table.Columns.Count; nameIndex++)
+        {
+            if (nameIndex != 0)
+                sql.Append(StringLookup.cq(-860846003));
+
+            // Column names come from the imported file, so they are bracket-quoted. Values go in
+            // only as parameters.
+            sql.Append(QuoteIdentifier(table.Columns[nameIndex].ColumnName));
+        }
+
+        sql.Append(StringLookup.cq(-860846012));
+
+        for (columnIndex = 0; columnIndex < table.Columns.Count; columnIndex++)
+        {
+            if (columnIndex != 0)
+                sql.Append(StringLookup.cq(-860846003));
+
+            // Parameter names are built from the column position. For three columns this gives p0,
+            // p1 and p2 after the prefix. The loop below must build the same names in the same
+            // order.
+            sql.Append(StringLookup.cq(-860845961) + "p" + columnIndex.ToString());
+        }
+
+        sql.Append(')');
+
+        int					rowCount = 0;		// to report progress every 50 records!
+
+        foreach (DataRow			row in table.Rows)
+        {
+            // A new command is created for each row. The SQL text stays the same, and only the
+            // parameter values change.
+            command = GetTargetStore().ase().CreateCommand();
+
+            command.CommandText = sql.ToString();
+
+            for (columnIndex = 0; columnIndex < table.Columns.Count; columnIndex++)
+                command.Parameters.AddWithValue(StringLookup.cq(-860845961) + "p" + columnIndex.ToString(), row[table.Columns[columnIndex].ColumnName]);
+
+            try
+            {
+                command.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                SetLastError(string.Format(StringLookup.cq(-860845969), tableName, ex.Message));
+
+                return result;
+            }
+
+            rowCount++;
+
+            // Progress is reported after rows 50, 100, 150 and so on. A table with fewer than 50
+            // rows reports only the starting message.
+            if (rowCount % 50 == 0)
+            {
+                GetSettings().akj(string.Format(StringLookup.cq(-860842036), tableName, rowCount.ToString()), false);
+
+                // DoEvents lets the form repaint during long inserts. UI events can also run while
+                // the import is in progress.
+                Application.DoEvents();
+            }
+        }
+
+
+        //      done
+
+        result = true;
+        
+        return result;
+    }
+
+    private static string QuoteIdentifier(string name)
+    {
+        // A closing bracket inside a name is doubled, so "a]b" becomes "[a]]b]".
+        return "[" + name.Replace("]", "]]") + "]";
+    }
+
+    private bool ClearTables()
+    {
+        bool				result = false;
+        List<string>		tableNames = new List<string>();
+        SqlCeCommand		command;
+
+        //    here is the list of tables that may have been created anew in the reference dbase originating from an older version.
+        //    This will overwrite an empty list created at database initialisation in case our primary dbase originated from an old version.
+
+        tableNames.Add(StringLookup.cq(-860844326));
+        tableNames.Add(StringLookup.cq(-860844343));
+        tableNames.Add(StringLookup.cq(-860844302));
+        tableNames.Add(StringLookup.cq(-860844313));
+        tableNames.Add(StringLookup.cq(-860844289));
+
+        foreach (string				tableName in tableNames)
+        {
+            command = GetTargetStore().ase().CreateCommand();
+
+            command.CommandText = string.Format(StringLookup.cq(-860842009), tableName);
+            
+            try
+            {
+                command.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                SetLastError(string.Format(StringLookup.cq(-860842225), ex.Message));
+
+                return result;
+            }
+        }
+
+
+        result = true;
+
+        return result;
+    }
+
+}
