@@ -228,7 +228,7 @@ internal sealed class ConnectionSettings
         bool ret = default;
         if (!this.LoadFromXml())
         {
-            this.GetHost().akk(string.Format("El archivo {0} no existe.", this.GetValidationMessage()));
+            this.GetHost().ShowError(string.Format("El archivo {0} no existe.", this.GetValidationMessage()));
             return ret;
         }
 

@@ -97,7 +97,7 @@ internal sealed class DatabaseBuilder
         ;
         // awv runs on both the success and the failure path below, so it always follows this akj
         // call unless an exception escapes.
-        this.GetHost().akj("nombrePCIMActivo", false);
+        this.GetHost().ShowMessage("nombrePCIMActivo", false);
         if (!this.CreateDatabase())
         {
             this.GetHost().awv();

@@ -51,17 +51,17 @@ internal sealed class MainForm : Form
 	{
 		bool result = false;
 		this.GetSession().awt();
-		this.GetSession().akj(StringLookup.cq(-860846272), false);
+		this.GetSession().ShowMessage(StringLookup.Get(-860846272), false);
 		// Overrides the caption set in InitializeComponent with the value from the session.
 		this.Text = this.GetSession().akq();
-		this.versionLabel.Text = string.Format(StringLookup.cq(-860846437), this.GetSession().akp());
+		this.versionLabel.Text = string.Format(StringLookup.Get(-860846437), this.GetSession().akp());
 		bool flag = this.GetSession().aww(this.GetSession().akl());
 		if (flag)
 		{
 			bool flag2 = this.GetSession().aww(this.GetSession().akk());
 			if (flag2)
 			{
-				bool flag3 = this.GetSession().aws().ave();
+				bool flag3 = this.GetSession().GetSettings().ave();
 				if (flag3)
 				{
 					result = true;
@@ -78,7 +78,7 @@ internal sealed class MainForm : Form
 		{
 			this.Close();
 		}
-		this.GetSession().akj(StringLookup.cq(-860846453), false);
+		this.GetSession().ShowMessage(StringLookup.Get(-860846453), false);
 		PageManager pageManager = new PageManager(this.GetSession());
 		pageManager.ShowEditor(this.contentPanel);
 		this.GetSession().awv();
@@ -121,7 +121,7 @@ internal sealed class MainForm : Form
 
 	private void EditConnection()
 	{
-		bool connected = this.GetSession().aws().avd();
+		bool connected = this.GetSession().GetSettings().avd();
 	}
 
 	private void HelpButton_Click(object sender, EventArgs e)
@@ -131,7 +131,7 @@ internal sealed class MainForm : Form
 
 	private void ShowHelp()
 	{
-		Help.ShowHelp(this, this.GetSession().akn(), StringLookup.cq(-860846354));
+		Help.ShowHelp(this, this.GetSession().akn(), StringLookup.Get(-860846354));
 	}
 
 	protected override void Dispose(bool disposing)
@@ -171,68 +171,68 @@ internal sealed class MainForm : Form
 			this.helpButton
 		});
 		this.toolStrip.Location = new Point(0, 0);
-		this.toolStrip.Name = StringLookup.cq(-860831659);
+		this.toolStrip.Name = StringLookup.Get(-860831659);
 		this.toolStrip.Size = new Size(697, 67);
 		this.toolStrip.TabIndex = 0;
-		this.toolStrip.Text = StringLookup.cq(-860831672);
+		this.toolStrip.Text = StringLookup.Get(-860831672);
 		this.closeButton.AutoSize = false;
 		this.closeButton.BackColor = Color.SteelBlue;
-		this.closeButton.Font = new Font(StringLookup.cq(-860831647), 12f);
+		this.closeButton.Font = new Font(StringLookup.Get(-860831647), 12f);
 		this.closeButton.ForeColor = Color.White;
-		this.closeButton.Image = (Image)componentResourceManager.GetObject(StringLookup.cq(-860846567));
+		this.closeButton.Image = (Image)componentResourceManager.GetObject(StringLookup.Get(-860846567));
 		this.closeButton.ImageScaling = ToolStripItemImageScaling.None;
 		this.closeButton.ImageTransparentColor = Color.Magenta;
-		this.closeButton.Name = StringLookup.cq(-860846587);
+		this.closeButton.Name = StringLookup.Get(-860846587);
 		this.closeButton.Size = new Size(144, 64);
-		this.closeButton.Text = StringLookup.cq(-860846533);
+		this.closeButton.Text = StringLookup.Get(-860846533);
 		this.closeButton.TextImageRelation = TextImageRelation.ImageAboveText;
 		this.closeButton.Click += new EventHandler(this.CloseButton_Click);
 		this.connectionButton.AutoSize = false;
 		this.connectionButton.BackColor = Color.SteelBlue;
-		this.connectionButton.Font = new Font(StringLookup.cq(-860831647), 12f);
+		this.connectionButton.Font = new Font(StringLookup.Get(-860831647), 12f);
 		this.connectionButton.ForeColor = Color.White;
-		this.connectionButton.Image = (Image)componentResourceManager.GetObject(StringLookup.cq(-860846506));
+		this.connectionButton.Image = (Image)componentResourceManager.GetObject(StringLookup.Get(-860846506));
 		this.connectionButton.ImageScaling = ToolStripItemImageScaling.None;
 		this.connectionButton.ImageTransparentColor = Color.Magenta;
-		this.connectionButton.Name = StringLookup.cq(-860846466);
+		this.connectionButton.Name = StringLookup.Get(-860846466);
 		this.connectionButton.Size = new Size(144, 64);
-		this.connectionButton.Text = StringLookup.cq(-860846488);
+		this.connectionButton.Text = StringLookup.Get(-860846488);
 		this.connectionButton.TextImageRelation = TextImageRelation.ImageAboveText;
 		this.connectionButton.Click += new EventHandler(this.ConnectionButton_Click);
 		this.helpButton.AutoSize = false;
 		this.helpButton.BackColor = Color.SteelBlue;
-		this.helpButton.Font = new Font(StringLookup.cq(-860831647), 12f);
+		this.helpButton.Font = new Font(StringLookup.Get(-860831647), 12f);
 		this.helpButton.ForeColor = Color.White;
-		this.helpButton.Image = (Image)componentResourceManager.GetObject(StringLookup.cq(-860821536));
+		this.helpButton.Image = (Image)componentResourceManager.GetObject(StringLookup.Get(-860821536));
 		this.helpButton.ImageScaling = ToolStripItemImageScaling.None;
 		this.helpButton.ImageTransparentColor = Color.Magenta;
-		this.helpButton.Name = StringLookup.cq(-860821748);
+		this.helpButton.Name = StringLookup.Get(-860821748);
 		this.helpButton.Size = new Size(144, 64);
-		this.helpButton.Text = StringLookup.cq(-860846719);
+		this.helpButton.Text = StringLookup.Get(-860846719);
 		this.helpButton.TextImageRelation = TextImageRelation.ImageAboveText;
 		this.helpButton.Click += new EventHandler(this.HelpButton_Click);
 		this.headerPanel.BackColor = Color.White;
 		this.headerPanel.Controls.Add(this.descriptionLabel);
 		this.headerPanel.Dock = DockStyle.Top;
 		this.headerPanel.Location = new Point(0, 67);
-		this.headerPanel.Name = StringLookup.cq(-860821683);
+		this.headerPanel.Name = StringLookup.Get(-860821683);
 		this.headerPanel.Size = new Size(697, 71);
 		this.headerPanel.TabIndex = 1;
-		this.descriptionLabel.Font = new Font(StringLookup.cq(-860831647), 12f);
+		this.descriptionLabel.Font = new Font(StringLookup.Get(-860831647), 12f);
 		this.descriptionLabel.ForeColor = Color.Gray;
 		this.descriptionLabel.Location = new Point(4, 4);
-		this.descriptionLabel.Name = StringLookup.cq(-860821894);
+		this.descriptionLabel.Name = StringLookup.Get(-860821894);
 		this.descriptionLabel.Size = new Size(690, 62);
 		this.descriptionLabel.TabIndex = 23;
-		this.descriptionLabel.Text = componentResourceManager.GetString(StringLookup.cq(-860821912));
+		this.descriptionLabel.Text = componentResourceManager.GetString(StringLookup.Get(-860821912));
 		this.contentPanel.Dock = DockStyle.Fill;
 		this.contentPanel.Location = new Point(0, 138);
-		this.contentPanel.Name = StringLookup.cq(-860846632);
+		this.contentPanel.Name = StringLookup.Get(-860846632);
 		this.contentPanel.Size = new Size(697, 267);
 		this.contentPanel.TabIndex = 2;
-		this.logoPictureBox.Image = (Image)componentResourceManager.GetObject(StringLookup.cq(-860846653));
+		this.logoPictureBox.Image = (Image)componentResourceManager.GetObject(StringLookup.Get(-860846653));
 		this.logoPictureBox.Location = new Point(467, 1);
-		this.logoPictureBox.Name = StringLookup.cq(-860846612);
+		this.logoPictureBox.Name = StringLookup.Get(-860846612);
 		this.logoPictureBox.Size = new Size(194, 64);
 		this.logoPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
 		this.logoPictureBox.TabIndex = 3;
@@ -240,10 +240,10 @@ internal sealed class MainForm : Form
 		this.versionLabel.BackColor = Color.White;
 		this.versionLabel.ForeColor = Color.SteelBlue;
 		this.versionLabel.Location = new Point(469, 36);
-		this.versionLabel.Name = StringLookup.cq(-860846621);
+		this.versionLabel.Name = StringLookup.Get(-860846621);
 		this.versionLabel.Size = new Size(75, 13);
 		this.versionLabel.TabIndex = 6;
-		this.versionLabel.Text = StringLookup.cq(-860829620);
+		this.versionLabel.Text = StringLookup.Get(-860829620);
 		base.AutoScaleDimensions = new SizeF(6f, 13f);
 		base.AutoScaleMode = AutoScaleMode.Font;
 		this.BackColor = Color.White;
@@ -254,12 +254,12 @@ internal sealed class MainForm : Form
 		base.Controls.Add(this.headerPanel);
 		base.Controls.Add(this.toolStrip);
 		base.FormBorderStyle = FormBorderStyle.FixedSingle;
-		base.Icon = (Icon)componentResourceManager.GetObject(StringLookup.cq(-860829410));
+		base.Icon = (Icon)componentResourceManager.GetObject(StringLookup.Get(-860829410));
 		base.KeyPreview = true;
 		base.MaximizeBox = false;
-		base.Name = StringLookup.cq(-860846837);
+		base.Name = StringLookup.Get(-860846837);
 		base.StartPosition = FormStartPosition.CenterScreen;
-		this.Text = StringLookup.cq(-860829620);
+		this.Text = StringLookup.Get(-860829620);
 		base.Load += new EventHandler(this.MainForm_Load);
 		base.Shown += new EventHandler(this.MainForm_Shown);
 		base.FormClosed += new FormClosedEventHandler(this.MainForm_FormClosed);

@@ -73,7 +73,7 @@ internal sealed class MainForm2 : Form
             // The cursor is restored before the error is reported, so the message is not shown
             // under a wait cursor.
             this.Cursor = Cursors.Default;
-            this.GetDataContext().Settings().akk(string.Format("No se pudo descargar el PCIM. {0}", lcPCIMDownload.GetErrorMessage()));
+            this.GetDataContext().Settings().ShowError(string.Format("No se pudo descargar el PCIM. {0}", lcPCIMDownload.GetErrorMessage()));
             return;
         }
 
@@ -131,7 +131,7 @@ internal sealed class MainForm2 : Form
         string lcPCIM = ((DataRowView)this.GetDataContext().PageBindings().Current).Row["pcim"].ToString();
         var lcPCIM_Select = new RowDuplicator(this.GetDataContext().Settings(), lcPCIM);
         lcPCIM_Select.ass();
-        this.GetDataContext().Settings().aws().avf();
+        this.GetDataContext().Settings().GetSettings().Save();
         // LoadPages runs last and gets the chosen catalog name, after RowDuplicator and the
         // settings calls.
         this.GetDataContext().LoadPages(lcPCIM);
@@ -189,14 +189,14 @@ internal sealed class MainForm2 : Form
         }
 
         var lcEdit = new RecordEditor2(this.GetDataContext().Settings());
-        lcEdit.ge(RecordMode.Edit); //modificar
-        lcEdit.ge(lcPCIM);
-        lcEdit.gf(lcFriendlyName);
+        lcEdit.SetMode(RecordMode.Edit); //modificar
+        lcEdit.SetSourceName(lcPCIM);
+        lcEdit.SetSourceDisplay(lcFriendlyName);
         // The editor is opened in Edit mode, but pages are reloaded only if the dialog returns
-        // true and the editor then reports New mode. gm supplies the name to load.
-        if (lcEdit.aqj() && lcEdit.aqg() == RecordMode.New)
+        // true and the editor then reports New mode. GetSourceName supplies the name to load.
+        if (lcEdit.aqj() && lcEdit.GetMode() == RecordMode.New)
         {
-            this.GetDataContext().LoadPages(lcEdit.gm());
+            this.GetDataContext().LoadPages(lcEdit.GetSourceName());
             this.altaBajaDeBotoneshabilitada();
         }
 
@@ -320,7 +320,7 @@ internal sealed class MainForm2 : Form
     //'''</summary>
     private void deletePCIM()
     {
-        this.GetDataContext().Settings().akj("");
+        this.GetDataContext().Settings().ShowMessage("");
         var lcMessageModal = new ConnectionOptions(this.GetDataContext().Settings(), "Eliminar");
         if (!lcMessageModal.ShowConnectionDialog())
             return;
@@ -328,7 +328,7 @@ internal sealed class MainForm2 : Form
         // A dialog returning false exits silently, and any other answer reports "Cancelado.".
         if (lcMessageModal.GetTitle().ToLower() != "si")
         {
-            this.GetDataContext().Settings().akk("Cancelado.");
+            this.GetDataContext().Settings().ShowError("Cancelado.");
             return;
         }
 
@@ -338,7 +338,7 @@ internal sealed class MainForm2 : Form
         // while the dialog is open.
         if (!this.GetDataContext().DeleteCurrentPage())
         {
-            this.GetDataContext().Settings().akk("Error al eliminar. " + this.GetDataContext().LastError());
+            this.GetDataContext().Settings().ShowError("Error al eliminar. " + this.GetDataContext().LastError());
             this.Cursor = Cursors.Default;
             return;
         }
@@ -379,7 +379,7 @@ internal sealed class MainForm2 : Form
         //
         this.mnuVertical.BackColor = System.Drawing.Color.SteelBlue;
         this.mnuVertical.Dock = System.Windows.Forms.DockStyle.Bottom;
-        this.mnuVertical.Font = new System.Drawing.Font(StringLookup.cq(-860831647), 12f);
+        this.mnuVertical.Font = new System.Drawing.Font(StringLookup.Get(-860831647), 12f);
         this.mnuVertical.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
         this.mnuVertical.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.cmdDownload,
@@ -388,50 +388,50 @@ internal sealed class MainForm2 : Form
             this.lnkHelp,
             this.cmdEdit});
         this.mnuVertical.Location = new System.Drawing.Point(0, 203);
-        this.mnuVertical.Name = StringLookup.cq(-860831659);
+        this.mnuVertical.Name = StringLookup.Get(-860831659);
         this.mnuVertical.Size = new System.Drawing.Size(854, 59);
         this.mnuVertical.TabIndex = 0;
-        this.mnuVertical.Text = StringLookup.cq(-860831672);
+        this.mnuVertical.Text = StringLookup.Get(-860831672);
         //
         // cmdDownload
         //
         this.cmdDownload.BackColor = System.Drawing.Color.SteelBlue;
-        this.cmdDownload.Font = new System.Drawing.Font(StringLookup.cq(-860831647), 12f);
+        this.cmdDownload.Font = new System.Drawing.Font(StringLookup.Get(-860831647), 12f);
         this.cmdDownload.ForeColor = System.Drawing.Color.White;
-        this.cmdDownload.Image = (System.Drawing.Image)resources.GetObject(StringLookup.cq(-860823344));
+        this.cmdDownload.Image = (System.Drawing.Image)resources.GetObject(StringLookup.Get(-860823344));
         this.cmdDownload.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
         this.cmdDownload.ImageTransparentColor = System.Drawing.Color.Magenta;
-        this.cmdDownload.Name = StringLookup.cq(-860823298);
+        this.cmdDownload.Name = StringLookup.Get(-860823298);
         this.cmdDownload.Size = new System.Drawing.Size(176, 56);
-        this.cmdDownload.Text = StringLookup.cq(-860823314);
+        this.cmdDownload.Text = StringLookup.Get(-860823314);
         this.cmdDownload.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
         this.cmdDownload.Click += new System.EventHandler(this.cmdDownload_Click);
         //
         // cmdSelect
         //
         this.cmdSelect.BackColor = System.Drawing.Color.SteelBlue;
-        this.cmdSelect.Font = new System.Drawing.Font(StringLookup.cq(-860831647), 12f);
+        this.cmdSelect.Font = new System.Drawing.Font(StringLookup.Get(-860831647), 12f);
         this.cmdSelect.ForeColor = System.Drawing.Color.White;
-        this.cmdSelect.Image = (System.Drawing.Image)resources.GetObject(StringLookup.cq(-860823499));
+        this.cmdSelect.Image = (System.Drawing.Image)resources.GetObject(StringLookup.Get(-860823499));
         this.cmdSelect.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
         this.cmdSelect.ImageTransparentColor = System.Drawing.Color.Magenta;
-        this.cmdSelect.Name = StringLookup.cq(-860823519);
+        this.cmdSelect.Name = StringLookup.Get(-860823519);
         this.cmdSelect.Size = new System.Drawing.Size(128, 56);
-        this.cmdSelect.Text = StringLookup.cq(-860823465);
+        this.cmdSelect.Text = StringLookup.Get(-860823465);
         this.cmdSelect.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
         this.cmdSelect.Click += new System.EventHandler(this.cmdSelect_Click);
         //
         // cmdDelete
         //
         this.cmdDelete.BackColor = System.Drawing.Color.SteelBlue;
-        this.cmdDelete.Font = new System.Drawing.Font(StringLookup.cq(-860831647), 12f);
+        this.cmdDelete.Font = new System.Drawing.Font(StringLookup.Get(-860831647), 12f);
         this.cmdDelete.ForeColor = System.Drawing.Color.White;
-        this.cmdDelete.Image = (System.Drawing.Image)resources.GetObject(StringLookup.cq(-860823442));
+        this.cmdDelete.Image = (System.Drawing.Image)resources.GetObject(StringLookup.Get(-860823442));
         this.cmdDelete.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
         this.cmdDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
-        this.cmdDelete.Name = StringLookup.cq(-860819564);
+        this.cmdDelete.Name = StringLookup.Get(-860819564);
         this.cmdDelete.Size = new System.Drawing.Size(147, 56);
-        this.cmdDelete.Text = StringLookup.cq(-860819580);
+        this.cmdDelete.Text = StringLookup.Get(-860819580);
         this.cmdDelete.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
         this.cmdDelete.Click += new System.EventHandler(this.cmdDelete_Click);
         //
@@ -440,27 +440,27 @@ internal sealed class MainForm2 : Form
         this.lnkHelp.ActiveLinkColor = System.Drawing.Color.Cyan;
         this.lnkHelp.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
         this.lnkHelp.BackColor = System.Drawing.Color.SteelBlue;
-        this.lnkHelp.Font = new System.Drawing.Font(StringLookup.cq(-860831647), 8.25f);
+        this.lnkHelp.Font = new System.Drawing.Font(StringLookup.Get(-860831647), 8.25f);
         this.lnkHelp.ForeColor = System.Drawing.Color.White;
         this.lnkHelp.IsLink = true;
         this.lnkHelp.LinkColor = System.Drawing.Color.White;
-        this.lnkHelp.Name = StringLookup.cq(-860819538);
+        this.lnkHelp.Name = StringLookup.Get(-860819538);
         this.lnkHelp.Padding = new System.Windows.Forms.Padding(10);
         this.lnkHelp.Size = new System.Drawing.Size(116, 56);
-        this.lnkHelp.Text = StringLookup.cq(-860819490);
+        this.lnkHelp.Text = StringLookup.Get(-860819490);
         this.lnkHelp.Click += new System.EventHandler(this.cmdHelp_Click);
         //
         // cmdEdit
         //
         this.cmdEdit.BackColor = System.Drawing.Color.SteelBlue;
-        this.cmdEdit.Font = new System.Drawing.Font(StringLookup.cq(-860831647), 12f);
+        this.cmdEdit.Font = new System.Drawing.Font(StringLookup.Get(-860831647), 12f);
         this.cmdEdit.ForeColor = System.Drawing.Color.White;
-        this.cmdEdit.Image = (System.Drawing.Image)resources.GetObject(StringLookup.cq(-860819514));
+        this.cmdEdit.Image = (System.Drawing.Image)resources.GetObject(StringLookup.Get(-860819514));
         this.cmdEdit.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
         this.cmdEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
-        this.cmdEdit.Name = StringLookup.cq(-860819476);
+        this.cmdEdit.Name = StringLookup.Get(-860819476);
         this.cmdEdit.Size = new System.Drawing.Size(90, 56);
-        this.cmdEdit.Text = StringLookup.cq(-860829384);
+        this.cmdEdit.Text = StringLookup.Get(-860829384);
         this.cmdEdit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
         this.cmdEdit.Click += new System.EventHandler(this.cmdEdit_Click);
         //
@@ -478,8 +478,8 @@ internal sealed class MainForm2 : Form
         this.MainGrid.FullText = false;
         this.MainGrid.InterlockingSignal = null;
         this.MainGrid.Location = new System.Drawing.Point(0, 26);
-        this.MainGrid.Name = StringLookup.cq(-860819684);
-        this.MainGrid.PrimaryGUIDKeyName = StringLookup.cq(-860822655);
+        this.MainGrid.Name = StringLookup.Get(-860819684);
+        this.MainGrid.PrimaryGUIDKeyName = StringLookup.Get(-860822655);
         this.MainGrid.SelectionGridColor = System.Drawing.Color.FromArgb(0, 32, 96);
         this.MainGrid.Size = new System.Drawing.Size(854, 177);
         this.MainGrid.TabIndex = 1;
@@ -495,27 +495,27 @@ internal sealed class MainForm2 : Form
         this.pnlTitle.Controls.Add(this.lblTitle);
         this.pnlTitle.Dock = System.Windows.Forms.DockStyle.Top;
         this.pnlTitle.Location = new System.Drawing.Point(0, 0);
-        this.pnlTitle.Name = StringLookup.cq(-860819693);
+        this.pnlTitle.Name = StringLookup.Get(-860819693);
         this.pnlTitle.Size = new System.Drawing.Size(854, 26);
         this.pnlTitle.TabIndex = 2;
         //
         // lblTitle
         //
         this.lblTitle.AutoSize = true;
-        this.lblTitle.Font = new System.Drawing.Font(StringLookup.cq(-860831647), 12f);
+        this.lblTitle.Font = new System.Drawing.Font(StringLookup.Get(-860831647), 12f);
         this.lblTitle.ForeColor = System.Drawing.Color.White;
         this.lblTitle.Location = new System.Drawing.Point(4, 3);
-        this.lblTitle.Name = StringLookup.cq(-860819712);
+        this.lblTitle.Name = StringLookup.Get(-860819712);
         this.lblTitle.Size = new System.Drawing.Size(222, 20);
         this.lblTitle.TabIndex = 0;
-        this.lblTitle.Text = StringLookup.cq(-860819663);
+        this.lblTitle.Text = StringLookup.Get(-860819663);
         //
         // arrowImages
         //
-        this.arrowImages.ImageStream = (System.Windows.Forms.ImageListStreamer)resources.GetObject(StringLookup.cq(-860819630));
+        this.arrowImages.ImageStream = (System.Windows.Forms.ImageListStreamer)resources.GetObject(StringLookup.Get(-860819630));
         this.arrowImages.TransparentColor = System.Drawing.Color.Transparent;
-        this.arrowImages.Images.SetKeyName(0, StringLookup.cq(-860819596));
-        this.arrowImages.Images.SetKeyName(1, StringLookup.cq(-860819611));
+        this.arrowImages.Images.SetKeyName(0, StringLookup.Get(-860819596));
+        this.arrowImages.Images.SetKeyName(1, StringLookup.Get(-860819611));
         //
         // MainForm2
         //
@@ -525,10 +525,10 @@ internal sealed class MainForm2 : Form
         this.Controls.Add(this.MainGrid);
         this.Controls.Add(this.pnlTitle);
         this.Controls.Add(this.mnuVertical);
-        this.Icon = (System.Drawing.Icon)resources.GetObject(StringLookup.cq(-860829410));
-        this.Name = StringLookup.cq(-860819820);
+        this.Icon = (System.Drawing.Icon)resources.GetObject(StringLookup.Get(-860829410));
+        this.Name = StringLookup.Get(-860819820);
         this.ShowInTaskbar = false;
-        this.Text = StringLookup.cq(-860819778);
+        this.Text = StringLookup.Get(-860819778);
         this.Load += new System.EventHandler(this.MainForm2_Load);
         this.Shown += new System.EventHandler(this.cmbModal_Shown);
         this.mnuVertical.ResumeLayout(false);

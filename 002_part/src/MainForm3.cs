@@ -105,7 +105,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 	public bool SaveFields() {
 		GetCurrentRecord().rx(nameTextBox.Text);
 		GetCurrentRecord().rz(addressTextBox.Text);
-		GetCurrentRecord().rw(historyTextBox.Text);
+		GetCurrentRecord().aso(historyTextBox.Text);
 		return true;
 	}
 
@@ -164,12 +164,12 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 	private void LockPhone() {
 		// A record whose asf() is Guid.Empty cannot be locked. It gets a message and nothing else.
 		if (GetCurrentRecord().asf() == System.Guid.Empty) {
-			GetCurrentRecord().ru().akj(StringLookup.cq(-860824028));
+			GetCurrentRecord().ru().ShowMessage(StringLookup.Get(-860824028));
 			return;
 		}
 		// When ash() is set, the user is offered the message view instead of a lock.
 		if (GetCurrentRecord().ash()) {
-			if (GetCurrentRecord().ru().akj(string.Format(StringLookup.cq(-860824295), System.Environment.NewLine + System.Environment.NewLine), string.Empty, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
+			if (GetCurrentRecord().ru().ShowMessage(string.Format(StringLookup.Get(-860824295), System.Environment.NewLine + System.Environment.NewLine), string.Empty, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
 				ShowMessages();
 			}
 			return;
@@ -178,10 +178,10 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		SaveFields();
 		Cursor = System.Windows.Forms.Cursors.WaitCursor;
 		Publisher doc = new Publisher(GetCurrentRecord().ru(), GetCurrentRecord());
-		GetCurrentRecord().ru().akj(StringLookup.cq(-860824525), false);
+		GetCurrentRecord().ru().ShowMessage(StringLookup.Get(-860824525), false);
 		doc.anx(new AppContext(GetCurrentRecord().ru(), GetCurrentRecord()));
 		doc.axx().vv();
-		if (GetCurrentRecord().ru().aws().auz()) {
+		if (GetCurrentRecord().ru().GetSettings().auz()) {
 			GetCurrentRecord().ast();
 		}
 		GetCurrentRecord().ru().awv();
@@ -207,7 +207,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 
 	private void EditName() {
 		if (GetCurrentRecord().ash()) {
-			GetCurrentRecord().ru().akj(StringLookup.cq(-860824692));
+			GetCurrentRecord().ru().ShowMessage(StringLookup.Get(-860824692));
 			return;
 		}
 		// Edits are saved before the dialog opens. After a confirmation they are saved again and
@@ -228,12 +228,12 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 	private void UnlockPhone() {
 		// Unlock is refused while the message count is zero.
 		if (GetCurrentRecord().asn() == 0L) {
-			GetCurrentRecord().ru().akj(StringLookup.cq(-860824897));
+			GetCurrentRecord().ru().ShowMessage(StringLookup.Get(-860824897));
 			return;
 		}
 		if (GetCurrentRecord().ash()) {
 			// When ash() is set, any answer other than Yes cancels the unlock.
-			if (GetCurrentRecord().ru().akj(StringLookup.cq(-860825024), string.Empty, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes) {
+			if (GetCurrentRecord().ru().ShowMessage(StringLookup.Get(-860825024), string.Empty, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes) {
 				return;
 			}
 		}
@@ -256,7 +256,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		// The ash() flag is passed in before the session runs. asr() runs whatever the session's
 		// outcome.
 		doc.aga(GetCurrentRecord().ash());
-		doc.agb();
+		doc.Run();
 		GetCurrentRecord().asr();
 		LoadFields();
 	}
@@ -266,15 +266,15 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 	}
 
 	private void ClearNewFlag() {
-		ConnectionOptions doc = new ConnectionOptions(GetCurrentRecord().ru(), StringLookup.cq(-860825313));
+		ConnectionOptions doc = new ConnectionOptions(GetCurrentRecord().ru(), StringLookup.Get(-860825313));
 		doc.SetReadOnly(true);
 		// The flag is cleared only if the dialog is confirmed, the title matches, and the user
 		// then answers Yes.
 		if (!doc.ShowConnectionDialog()) {
 			return;
 		}
-		if (doc.GetTitle() == StringLookup.cq(-860825331)) {
-			if (GetCurrentRecord().ru().akj(StringLookup.cq(-860825288), string.Empty, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
+		if (doc.GetTitle() == StringLookup.Get(-860825331)) {
+			if (GetCurrentRecord().ru().ShowMessage(StringLookup.Get(-860825288), string.Empty, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
 				GetCurrentRecord().ru(false);
 				GetCurrentRecord().rx(DataHelper.mt());
 				GetCurrentRecord().asr();
@@ -290,7 +290,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 	}
 
 	private void ShowHelpTopic() {
-		System.Windows.Forms.Help.ShowHelp(this, GetCurrentRecord().ru().akn(), StringLookup.cq(-860825409));
+		System.Windows.Forms.Help.ShowHelp(this, GetCurrentRecord().ru().akn(), StringLookup.Get(-860825409));
 	}
 
 	protected override void Dispose(bool disposing) {
@@ -486,12 +486,12 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		this.newBadgeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 		this.newBadgeLabel.DoubleClick += new System.EventHandler(this.NewBadgeLabel_DoubleClick);
 		this.newBadgeFrame.BackColor = System.Drawing.Color.White;
-		this.newBadgeFrame.apb = default(DividerCap);
-		this.newBadgeFrame.apc = default(DividerAlignment);
-		this.newBadgeFrame.apd = System.Drawing.Color.SteelBlue;
+		this.newBadgeFrame.CapStyle = default(DividerCap);
+		this.newBadgeFrame.LineAlignment = default(DividerAlignment);
+		this.newBadgeFrame.StartColor = System.Drawing.Color.SteelBlue;
 		this.newBadgeFrame.Location = new System.Drawing.Point(284, 256);
 		this.newBadgeFrame.Name = "Shape3";
-		this.newBadgeFrame.ape = System.Drawing.Color.SteelBlue;
+		this.newBadgeFrame.EndColor = System.Drawing.Color.SteelBlue;
 		this.newBadgeFrame.Size = new System.Drawing.Size(94, 26);
 		this.newBadgeFrame.TabIndex = 30;
 		this.newBadgeFrame.TabStop = false;
@@ -529,12 +529,12 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		this.infoHeaderLabel.TabIndex = 24;
 		this.infoHeaderLabel.Text = "Thông tin";
 		this.infoSectionLine.BackColor = System.Drawing.Color.SteelBlue;
-		this.infoSectionLine.apb = default(DividerCap);
-		this.infoSectionLine.apc = default(DividerAlignment);
-		this.infoSectionLine.apd = System.Drawing.Color.SteelBlue;
+		this.infoSectionLine.CapStyle = default(DividerCap);
+		this.infoSectionLine.LineAlignment = default(DividerAlignment);
+		this.infoSectionLine.StartColor = System.Drawing.Color.SteelBlue;
 		this.infoSectionLine.Location = new System.Drawing.Point(96, 20);
 		this.infoSectionLine.Name = "Shape1";
-		this.infoSectionLine.ape = System.Drawing.Color.SteelBlue;
+		this.infoSectionLine.EndColor = System.Drawing.Color.SteelBlue;
 		this.infoSectionLine.Size = new System.Drawing.Size(677, 1);
 		this.infoSectionLine.TabIndex = 23;
 		this.infoSectionLine.TabStop = false;
@@ -570,12 +570,12 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		this.phoneHeaderLabel.TabIndex = 17;
 		this.phoneHeaderLabel.Text = "Mã Số Điện Thoại";
 		this.historySectionLine.BackColor = System.Drawing.Color.SteelBlue;
-		this.historySectionLine.apb = default(DividerCap);
-		this.historySectionLine.apc = default(DividerAlignment);
-		this.historySectionLine.apd = System.Drawing.Color.SteelBlue;
+		this.historySectionLine.CapStyle = default(DividerCap);
+		this.historySectionLine.LineAlignment = default(DividerAlignment);
+		this.historySectionLine.StartColor = System.Drawing.Color.SteelBlue;
 		this.historySectionLine.Location = new System.Drawing.Point(182, 309);
 		this.historySectionLine.Name = "Shape4";
-		this.historySectionLine.ape = System.Drawing.Color.SteelBlue;
+		this.historySectionLine.EndColor = System.Drawing.Color.SteelBlue;
 		this.historySectionLine.Size = new System.Drawing.Size(589, 1);
 		this.historySectionLine.TabIndex = 16;
 		this.historySectionLine.TabStop = false;
@@ -656,12 +656,12 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		this.receivedDateLabel.TabIndex = 5;
 		this.receivedDateLabel.Text = "Ngày Nhận :";
 		this.phoneSectionLine.BackColor = System.Drawing.Color.SteelBlue;
-		this.phoneSectionLine.apb = default(DividerCap);
-		this.phoneSectionLine.apc = default(DividerAlignment);
-		this.phoneSectionLine.apd = System.Drawing.Color.SteelBlue;
+		this.phoneSectionLine.CapStyle = default(DividerCap);
+		this.phoneSectionLine.LineAlignment = default(DividerAlignment);
+		this.phoneSectionLine.StartColor = System.Drawing.Color.SteelBlue;
 		this.phoneSectionLine.Location = new System.Drawing.Point(167, 160);
 		this.phoneSectionLine.Name = "Shape2";
-		this.phoneSectionLine.ape = System.Drawing.Color.SteelBlue;
+		this.phoneSectionLine.EndColor = System.Drawing.Color.SteelBlue;
 		this.phoneSectionLine.Size = new System.Drawing.Size(604, 1);
 		this.phoneSectionLine.TabIndex = 4;
 		this.phoneSectionLine.TabStop = false;

@@ -55,18 +55,18 @@ internal sealed partial class RecordBrowserForm : Form
         RecordGrid.dgwMain.CellMouseDoubleClick += RecordGrid_CellMouseDoubleClick;
         // Formatting is hooked only when highlighting is enabled. The warning label follows the
         // same setting.
-        if (GetContext().GetHost().GetGridLayout().GetHighlightMarked())
+        if (GetContext().GetHost().GetSettings().GetHighlightMarked())
         {
             RecordGrid.dgwMain.CellFormatting += RecordGrid_CellFormatting;
         }
 
-        WarningLabel.Visible = GetContext().GetHost().GetGridLayout().GetHighlightMarked();
+        WarningLabel.Visible = GetContext().GetHost().GetSettings().GetHighlightMarked();
         // Column layout is applied before binding. Sorting is applied after binding, since it
         // needs the bound list.
-        DataHelper.ApplyColumnLayout(RecordGrid.dgwMain, GetContext().GetHost().GetGridLayout().GetColumnLayout());
+        DataHelper.ApplyColumnLayout(RecordGrid.dgwMain, GetContext().GetHost().GetSettings().GetColumnLayout());
         BindGrids();
         GroupGrid.SortColumn(StringLookup.Get(-860842969), System.ComponentModel.ListSortDirection.Ascending);
-        RecordGrid.SortColumn(GetContext().GetHost().GetGridLayout().GetSortColumn(), GetContext().GetHost().GetGridLayout().GetSortDirection());
+        RecordGrid.SortColumn(GetContext().GetHost().GetSettings().GetSortColumn(), GetContext().GetHost().GetSettings().GetSortDirection());
         if (GetContext().IsGrouped())
         {
             // If the saved group or record key is no longer present, the first row is selected
@@ -82,7 +82,7 @@ internal sealed partial class RecordBrowserForm : Form
             GetContext().GetRecords().MoveFirst();
         }
 
-        GroupPanel.Width = GetContext().GetHost().GetGridLayout().GetGroupPanelWidth();
+        GroupPanel.Width = GetContext().GetHost().GetSettings().GetGroupPanelWidth();
         // Also clears any filter left on the records list.
         HideSearchInfo();
     }
@@ -363,12 +363,12 @@ internal sealed partial class RecordBrowserForm : Form
     /// </summary>
     private void SaveLayout()
     {
-        GridLayoutStore layoutStore = GetContext().GetHost().GetGridLayout();
+        GridLayoutStore layoutStore = GetContext().GetHost().GetSettings();
         layoutStore.SetColumnLayout(DataHelper.GetColumnLayout(RecordGrid.dgwMain));
-        GetContext().GetHost().GetGridLayout().SetGrouped(GetContext().IsGrouped());
-        GetContext().GetHost().GetGridLayout().SetSortColumn(RecordGrid.SortedColumnName);
-        GetContext().GetHost().GetGridLayout().SetSortDirection(RecordGrid.SortStyle);
-        GetContext().GetHost().GetGridLayout().SetGroupPanelWidth(GroupPanel.Width);
+        GetContext().GetHost().GetSettings().SetGrouped(GetContext().IsGrouped());
+        GetContext().GetHost().GetSettings().SetSortColumn(RecordGrid.SortedColumnName);
+        GetContext().GetHost().GetSettings().SetSortDirection(RecordGrid.SortStyle);
+        GetContext().GetHost().GetSettings().SetGroupPanelWidth(GroupPanel.Width);
         if (GetContext().IsGrouped())
         {
             // Keys are stored only when a row exists. An empty list leaves the previously saved

@@ -40,22 +40,22 @@ internal sealed partial class RecordListForm : Form
 
         RefreshTitle();
 
-        lCGrid.InterlockingSignal = StringLookup.cq(-860822765);
+        lCGrid.InterlockingSignal = StringLookup.Get(-860822765);
         lCGrid.SetGridSimpleColors();
         lCGrid.dgwMain.RowHeadersVisible = false;
-        lCGrid.AddColumn(StringLookup.cq(-860820125), StringLookup.cq(-860820125), true, 300);
-        lCGrid.AddColumn(StringLookup.cq(-860820306), StringLookup.cq(-860820306), false, 150);
-        lCGrid.AddColumn(StringLookup.cq(-860820146), StringLookup.cq(-860817440), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringLookup.cq(-860820247), true, 120);
-        lCGrid.AddColumn(StringLookup.cq(-860820100), StringLookup.cq(-860817645), true, 60);
-        lCGrid.AddColumn(StringLookup.cq(-860820329), StringLookup.cq(-860821066), false, 150);
-        lCGrid.AddColumn(StringLookup.cq(-860826071), StringLookup.cq(-860817660), true, 150);
-        lCGrid.AddColumn(StringLookup.cq(-860820346), StringLookup.cq(-860820346), false, 150);
-        lCGrid.AddColumn(StringLookup.cq(-860820300), StringLookup.cq(-860820300), false, 100);
-        lCGrid.AddColumn(StringLookup.cq(-860820260), StringLookup.cq(-860821056), false, 150);
-        lCGrid.AddColumn(StringLookup.cq(-860820269), StringLookup.cq(-860817621), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringLookup.cq(-860817582), false, 120);
-        lCGrid.AddColumn(StringLookup.cq(-860820228), StringLookup.cq(-860817595), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringLookup.cq(-860817582), true, 120);
-        lCGrid.AddColumn(StringLookup.cq(-860820179), StringLookup.cq(-860820925), false, 60);
-        lCGrid.AddColumn(StringLookup.cq(-860820129), StringLookup.cq(-860817550), false, 60);
+        lCGrid.AddColumn(StringLookup.Get(-860820125), StringLookup.Get(-860820125), true, 300);
+        lCGrid.AddColumn(StringLookup.Get(-860820306), StringLookup.Get(-860820306), false, 150);
+        lCGrid.AddColumn(StringLookup.Get(-860820146), StringLookup.Get(-860817440), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringLookup.Get(-860820247), true, 120);
+        lCGrid.AddColumn(StringLookup.Get(-860820100), StringLookup.Get(-860817645), true, 60);
+        lCGrid.AddColumn(StringLookup.Get(-860820329), StringLookup.Get(-860821066), false, 150);
+        lCGrid.AddColumn(StringLookup.Get(-860826071), StringLookup.Get(-860817660), true, 150);
+        lCGrid.AddColumn(StringLookup.Get(-860820346), StringLookup.Get(-860820346), false, 150);
+        lCGrid.AddColumn(StringLookup.Get(-860820300), StringLookup.Get(-860820300), false, 100);
+        lCGrid.AddColumn(StringLookup.Get(-860820260), StringLookup.Get(-860821056), false, 150);
+        lCGrid.AddColumn(StringLookup.Get(-860820269), StringLookup.Get(-860817621), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringLookup.Get(-860817582), false, 120);
+        lCGrid.AddColumn(StringLookup.Get(-860820228), StringLookup.Get(-860817595), new DataGridViewTextBoxCell(), DataGridViewContentAlignment.TopRight, StringLookup.Get(-860817582), true, 120);
+        lCGrid.AddColumn(StringLookup.Get(-860820179), StringLookup.Get(-860820925), false, 60);
+        lCGrid.AddColumn(StringLookup.Get(-860820129), StringLookup.Get(-860817550), false, 60);
 
         lCGrid.dgwMain.DefaultCellStyle.Font = lblTitle.Font;
 
@@ -67,7 +67,7 @@ internal sealed partial class RecordListForm : Form
         lCGrid.dgwMain.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(LCGrid_CellMouseDoubleClick);
 
         // The saved column layout is applied before binding; FormClosed writes it back.
-        DataHelper.mt(lCGrid.dgwMain, Session().aga().aws().aeh());
+        DataHelper.ApplyColumnLayout(lCGrid.dgwMain, Session().aga().GetSettings().aeh());
 
         lCGrid.dgwMain.DataSource = Session().avt();
 
@@ -103,7 +103,7 @@ internal sealed partial class RecordListForm : Form
 
     private void RefreshTitle()
     {
-        lblTitle.Text = string.Format(StringLookup.cq(-860817771), Session().avw());
+        lblTitle.Text = string.Format(StringLookup.Get(-860817771), Session().avw());
     }
 
     private void RecordListForm_Load(object sender, EventArgs e)
@@ -142,8 +142,8 @@ internal sealed partial class RecordListForm : Form
         if (D.apt((Guid)r["PCId"]))
         {
             r.BeginEdit();
-            r[StringLookup.cq(-860820146)] = D.app();
-            r[StringLookup.cq(-860826071)] = D.apr();
+            r[StringLookup.Get(-860820146)] = D.app();
+            r[StringLookup.Get(-860826071)] = D.apr();
             // AcceptChanges leaves the updated row unchanged, so the table holds no pending edit
             // for it.
             r.AcceptChanges();
@@ -170,7 +170,7 @@ internal sealed partial class RecordListForm : Form
             return;
         }
 
-        Session().aga().akk(D.fc());
+        Session().aga().ShowError(D.fc());
     }
 
     private void RecordListForm_KeyDown(object sender, KeyEventArgs e)
@@ -206,11 +206,11 @@ internal sealed partial class RecordListForm : Form
     private void toolStripInsert_Click()
     {
         RecordCreator C = new RecordCreator(Session().aga(), Session().avu());
-        C.awq();
+        C.Run();
     }
 
     private void RecordListForm_FormClosed(object sender, FormClosedEventArgs e)
     {
-        Session().aga().aws().aeh(DataHelper.mt(lCGrid.dgwMain));
+        Session().aga().GetSettings().aeh(DataHelper.GetColumnLayout(lCGrid.dgwMain));
     }
 }

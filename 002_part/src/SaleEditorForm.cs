@@ -121,9 +121,9 @@ sealed class SaleEditorForm : Form
     private bool _tryFinalSave()
     {
         bool flag = false;
-        if (numPointDisc.asz() > GetOrder().ev().aws().aur())
+        if (numPointDisc.asz() > GetOrder().ev().GetSettings().aur())
         {
-            GetOrder().ev().akk(string.Format(StringLookup.cq(-860820256), GetOrder().ev().aws().aur().ToString()));
+            GetOrder().ev().ShowError(string.Format(StringLookup.Get(-860820256), GetOrder().ev().GetSettings().aur().ToString()));
             return flag;
         }
 
@@ -265,13 +265,13 @@ sealed class SaleEditorForm : Form
         this.Panel9.TabIndex = 6;
         this.numPointDisc.ss(true);
         this.numPointDisc.ss(2);
-        this.numPointDisc.ss(StringLookup.cq(-860829811));
-        this.numPointDisc.su(StringLookup.cq(-860829819));
+        this.numPointDisc.ss(StringLookup.Get(-860829811));
+        this.numPointDisc.su(StringLookup.Get(-860829819));
         this.numPointDisc.ss(new decimal(new int[] { 0, 0, 0, 131072 }));
         this.numPointDisc.Font = new System.Drawing.Font("Open Sans", 12.0F);
         this.numPointDisc.Location = new System.Drawing.Point(12, 368);
-        this.numPointDisc.sv(StringLookup.cq(-860820533));
-        this.numPointDisc.sw(StringLookup.cq(-860829771));
+        this.numPointDisc.sv(StringLookup.Get(-860820533));
+        this.numPointDisc.sw(StringLookup.Get(-860829771));
         this.numPointDisc.Name = "numPointDisc";
         this.numPointDisc.st(new decimal(new int[] { 0, 0, 0, 131072 }));
         this.numPointDisc.Size = new System.Drawing.Size(216, 26);
@@ -309,12 +309,12 @@ sealed class SaleEditorForm : Form
         this.Label37.TabIndex = 44;
         this.Label37.Text = "Skip Subtotal %";
         this.gb11.BackColor = System.Drawing.Color.SteelBlue;
-        this.gb11.apb = DividerCap.None;
-        this.gb11.apc = DividerAlignment.Center;
-        this.gb11.apd = System.Drawing.Color.SteelBlue;
+        this.gb11.CapStyle = DividerCap.None;
+        this.gb11.LineAlignment = DividerAlignment.Center;
+        this.gb11.StartColor = System.Drawing.Color.SteelBlue;
         this.gb11.Location = new System.Drawing.Point(138, 332);
         this.gb11.Name = "gb11";
-        this.gb11.ape = System.Drawing.Color.SteelBlue;
+        this.gb11.EndColor = System.Drawing.Color.SteelBlue;
         this.gb11.Size = new System.Drawing.Size(312, 1);
         this.gb11.TabIndex = 43;
         this.gb11.TabStop = false;
@@ -440,12 +440,12 @@ sealed class SaleEditorForm : Form
         this.Label23.TabIndex = 26;
         this.Label23.Text = "DEMO INFO";
         this.gb10.BackColor = System.Drawing.Color.SteelBlue;
-        this.gb10.apb = DividerCap.None;
-        this.gb10.apc = DividerAlignment.Center;
-        this.gb10.apd = System.Drawing.Color.SteelBlue;
+        this.gb10.CapStyle = DividerCap.None;
+        this.gb10.LineAlignment = DividerAlignment.Center;
+        this.gb10.StartColor = System.Drawing.Color.SteelBlue;
         this.gb10.Location = new System.Drawing.Point(93, 20);
-        this.gb10.Name = StringLookup.cq(-860829120);
-        this.gb10.ape = System.Drawing.Color.SteelBlue;
+        this.gb10.Name = StringLookup.Get(-860829120);
+        this.gb10.EndColor = System.Drawing.Color.SteelBlue;
         this.gb10.Size = new System.Drawing.Size(357, 1);
         this.gb10.TabIndex = 25;
         this.gb10.TabStop = false;

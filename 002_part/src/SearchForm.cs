@@ -176,11 +176,11 @@ internal sealed class SearchForm : Form {
         // 
         this.accentLine.BackColor = System.Drawing.Color.SteelBlue;
         this.accentLine.CapStyle = DividerCap.None;
-        this.accentLine.Direction = DividerAlignment.Horizontal;
-        this.accentLine.LineColor = System.Drawing.Color.SteelBlue;
+        this.accentLine.LineAlignment = DividerAlignment.Horizontal;
+        this.accentLine.StartColor = System.Drawing.Color.SteelBlue;
         this.accentLine.Location = new System.Drawing.Point(390, 20);
         this.accentLine.Name = "ln19b";
-        this.accentLine.ShadowColor = System.Drawing.Color.SteelBlue;
+        this.accentLine.EndColor = System.Drawing.Color.SteelBlue;
         this.accentLine.Size = new System.Drawing.Size(380, 1);
         this.accentLine.TabIndex = 25;
         this.accentLine.TabStop = false;

@@ -129,15 +129,15 @@ internal sealed class SqlCeImporter
 
         // This assumes DownloadAndLoad succeeded. It reads only the first row, and the cast throws
         // unless the field holds a Guid.
-        uniqueId = (Guid)GetImportedData().Tables[StringLookup.cq(-860828031)].Rows[0][StringLookup.cq(-860827603)];
-        serialNumber = GetImportedData().Tables[StringLookup.cq(-860828031)].Rows[0][StringLookup.cq(-860826049)].ToString();  //     reference serial number
+        uniqueId = (Guid)GetImportedData().Tables[StringLookup.Get(-860828031)].Rows[0][StringLookup.Get(-860827603)];
+        serialNumber = GetImportedData().Tables[StringLookup.Get(-860828031)].Rows[0][StringLookup.Get(-860826049)].ToString();  //     reference serial number
 
         //   make sure we are not trying to load data from a wrong dbase, but only if the primary dbase was loaded from an existing file (and only load this file, not an xml representation)
 
         if (GetTargetStore().asf() != Guid.Empty)
             if (GetTargetStore().asf() != uniqueId)
             {
-                SetLastError(StringLookup.cq(-860848083));
+                SetLastError(StringLookup.Get(-860848083));
 
                 return result;
             }
@@ -149,19 +149,19 @@ internal sealed class SqlCeImporter
 
         // The insert order differs from the order in ClearTables. Both lists must name the same
         // five tables so that every cleared table is refilled.
-        if (!InsertTable(StringLookup.cq(-860844326)))
+        if (!InsertTable(StringLookup.Get(-860844326)))
             return result;
 
-        if (!InsertTable(StringLookup.cq(-860844343)))
+        if (!InsertTable(StringLookup.Get(-860844343)))
             return result;
 
-        if (!InsertTable(StringLookup.cq(-860844289)))
+        if (!InsertTable(StringLookup.Get(-860844289)))
             return result;
 
-        if (!InsertTable(StringLookup.cq(-860844302)))
+        if (!InsertTable(StringLookup.Get(-860844302)))
             return result;
 
-        if (!InsertTable(StringLookup.cq(-860844313)))
+        if (!InsertTable(StringLookup.Get(-860844313)))
             return result;
 
 
@@ -170,8 +170,8 @@ internal sealed class SqlCeImporter
         GetTargetStore().ru(uniqueId);
         GetTargetStore().rv(serialNumber);
         GetTargetStore().ru(DateTime.Now);        //       set the last modified field to now
-        GetTargetStore().ry(GetImportedData().Tables[StringLookup.cq(-860828031)].Rows[0][StringLookup.cq(-860823680)].ToString());   //  operator name
-        GetTargetStore().sa(GetImportedData().Tables[StringLookup.cq(-860828031)].Rows[0][StringLookup.cq(-860823607)].ToString());   //  operator firm
+        GetTargetStore().ry(GetImportedData().Tables[StringLookup.Get(-860828031)].Rows[0][StringLookup.Get(-860823680)].ToString());   //  operator name
+        GetTargetStore().sa(GetImportedData().Tables[StringLookup.Get(-860828031)].Rows[0][StringLookup.Get(-860823607)].ToString());   //  operator firm
 
         GetTargetStore().asr();
 
@@ -186,7 +186,7 @@ internal sealed class SqlCeImporter
     {
         bool				result = false;
 
-        string				xmlPath = string.Concat(GetSettings().akl(), StringLookup.cq(-860846792));              //        full path to temporary xml file.
+        string				xmlPath = string.Concat(GetSettings().akl(), StringLookup.Get(-860846792));              //        full path to temporary xml file.
 
         // A stale file is removed first so that the existence check after extraction proves this
         // archive produced the file.
@@ -198,7 +198,7 @@ internal sealed class SqlCeImporter
             }
             catch (Exception ex)
             {
-                SetLastError(string.Concat(StringLookup.cq(-860844524), ex.Message));
+                SetLastError(string.Concat(StringLookup.Get(-860844524), ex.Message));
 
                 return result;
             }
@@ -207,11 +207,11 @@ internal sealed class SqlCeImporter
         ZipArchiver			archiver = new ZipArchiver(GetSourceName(), GetSettings().akl());
         int					passwordSuffix = 1526;
 
-        archiver.Password = string.Concat(StringLookup.cq(-860846974), passwordSuffix.ToString());
+        archiver.Password(string.Concat(StringLookup.Get(-860846974), passwordSuffix.ToString()));
 
         if (!archiver.Extract())
         {
-            SetLastError(string.Concat(StringLookup.cq(-860844631), archiver.LastError));
+            SetLastError(string.Concat(StringLookup.Get(-860844631), archiver.LastError()));
             
             return result;
         }
@@ -220,7 +220,7 @@ internal sealed class SqlCeImporter
         // reported with the same message as a missing table.
         if (!System.IO.File.Exists(xmlPath))
         {
-            SetLastError(string.Format(StringLookup.cq(-860844700), GetSourceName()));
+            SetLastError(string.Format(StringLookup.Get(-860844700), GetSourceName()));
             
             return result;
         }
@@ -243,7 +243,7 @@ internal sealed class SqlCeImporter
         }
         catch (Exception ex)
         {
-            SetLastError(string.Format(StringLookup.cq(-860845184), GetSourceName(), ex.Message));
+            SetLastError(string.Format(StringLookup.Get(-860845184), GetSourceName(), ex.Message));
             
             // The temporary file is deleted on both the failure path and the success path, so it
             // does not outlive the import.
@@ -258,27 +258,27 @@ internal sealed class SqlCeImporter
         //     check integrity of the data
 
 
-        if (!GetImportedData().Tables.Contains(StringLookup.cq(-860828031)))
+        if (!GetImportedData().Tables.Contains(StringLookup.Get(-860828031)))
         {
-            SetLastError(string.Format(StringLookup.cq(-860844700), GetSourceName()));
+            SetLastError(string.Format(StringLookup.Get(-860844700), GetSourceName()));
             
             return result;
         }
 
         // There is no row-count check here. An empty table throws out of this method instead of
         // returning false.
-        if (GetImportedData().Tables[StringLookup.cq(-860828031)].Rows[0][StringLookup.cq(-860847024)].ToString() != StringLookup.cq(-860845350))
+        if (GetImportedData().Tables[StringLookup.Get(-860828031)].Rows[0][StringLookup.Get(-860847024)].ToString() != StringLookup.Get(-860845350))
         {
-            SetLastError(string.Format(StringLookup.cq(-860845373), GetSourceName()));	// not recognised format
+            SetLastError(string.Format(StringLookup.Get(-860845373), GetSourceName()));	// not recognised format
             
             return result;
         }
 
         // The unboxing cast requires the stored value to be exactly Int32. Any other type throws
         // InvalidCastException.
-        if (GetExpectedVersion() != (int)GetImportedData().Tables[StringLookup.cq(-860828031)].Rows[0][StringLookup.cq(-860847050)])
+        if (GetExpectedVersion() != (int)GetImportedData().Tables[StringLookup.Get(-860828031)].Rows[0][StringLookup.Get(-860847050)])
         {
-            SetLastError(StringLookup.cq(-860845591));		// version condition for reject!
+            SetLastError(StringLookup.Get(-860845591));		// version condition for reject!
 
             return result;
         }
@@ -304,7 +304,7 @@ internal sealed class SqlCeImporter
         int					nameIndex, 
 							columnIndex;
 
-        GetSettings().akj(string.Format(StringLookup.cq(-860845876), tableName), false);
+        GetSettings().ShowMessage(string.Format(StringLookup.Get(-860845876), tableName), false);
 
         Application.DoEvents();
 
@@ -314,29 +314,29 @@ internal sealed class SqlCeImporter
         table = GetImportedData().Tables[tableName];
         sql = new StringBuilder();
 
-        sql.Append(string.Format(StringLookup.cq(-860846037), tableName));
+        sql.Append(string.Format(StringLookup.Get(-860846037), tableName));
 
         for (nameIndex = 0; nameIndex < table.Columns.Count; nameIndex++)
         {
             if (nameIndex != 0)
-                sql.Append(StringLookup.cq(-860846003));
+                sql.Append(StringLookup.Get(-860846003));
 
             // Column names come from the imported file, so they are bracket-quoted. Values go in
             // only as parameters.
             sql.Append(QuoteIdentifier(table.Columns[nameIndex].ColumnName));
         }
 
-        sql.Append(StringLookup.cq(-860846012));
+        sql.Append(StringLookup.Get(-860846012));
 
         for (columnIndex = 0; columnIndex < table.Columns.Count; columnIndex++)
         {
             if (columnIndex != 0)
-                sql.Append(StringLookup.cq(-860846003));
+                sql.Append(StringLookup.Get(-860846003));
 
             // Parameter names are built from the column position. For three columns this gives p0,
             // p1 and p2 after the prefix. The loop below must build the same names in the same
             // order.
-            sql.Append(StringLookup.cq(-860845961) + "p" + columnIndex.ToString());
+            sql.Append(StringLookup.Get(-860845961) + "p" + columnIndex.ToString());
         }
 
         sql.Append(')');
@@ -352,7 +352,7 @@ internal sealed class SqlCeImporter
             command.CommandText = sql.ToString();
 
             for (columnIndex = 0; columnIndex < table.Columns.Count; columnIndex++)
-                command.Parameters.AddWithValue(StringLookup.cq(-860845961) + "p" + columnIndex.ToString(), row[table.Columns[columnIndex].ColumnName]);
+                command.Parameters.AddWithValue(StringLookup.Get(-860845961) + "p" + columnIndex.ToString(), row[table.Columns[columnIndex].ColumnName]);
 
             try
             {
@@ -360,7 +360,7 @@ internal sealed class SqlCeImporter
             }
             catch (Exception ex)
             {
-                SetLastError(string.Format(StringLookup.cq(-860845969), tableName, ex.Message));
+                SetLastError(string.Format(StringLookup.Get(-860845969), tableName, ex.Message));
 
                 return result;
             }
@@ -371,7 +371,7 @@ internal sealed class SqlCeImporter
             // rows reports only the starting message.
             if (rowCount % 50 == 0)
             {
-                GetSettings().akj(string.Format(StringLookup.cq(-860842036), tableName, rowCount.ToString()), false);
+                GetSettings().ShowMessage(string.Format(StringLookup.Get(-860842036), tableName, rowCount.ToString()), false);
 
                 // DoEvents lets the form repaint during long inserts. UI events can also run while
                 // the import is in progress.
@@ -402,17 +402,17 @@ internal sealed class SqlCeImporter
         //    here is the list of tables that may have been created anew in the reference dbase originating from an older version.
         //    This will overwrite an empty list created at database initialisation in case our primary dbase originated from an old version.
 
-        tableNames.Add(StringLookup.cq(-860844326));
-        tableNames.Add(StringLookup.cq(-860844343));
-        tableNames.Add(StringLookup.cq(-860844302));
-        tableNames.Add(StringLookup.cq(-860844313));
-        tableNames.Add(StringLookup.cq(-860844289));
+        tableNames.Add(StringLookup.Get(-860844326));
+        tableNames.Add(StringLookup.Get(-860844343));
+        tableNames.Add(StringLookup.Get(-860844302));
+        tableNames.Add(StringLookup.Get(-860844313));
+        tableNames.Add(StringLookup.Get(-860844289));
 
         foreach (string				tableName in tableNames)
         {
             command = GetTargetStore().ase().CreateCommand();
 
-            command.CommandText = string.Format(StringLookup.cq(-860842009), tableName);
+            command.CommandText = string.Format(StringLookup.Get(-860842009), tableName);
             
             try
             {
@@ -420,7 +420,7 @@ internal sealed class SqlCeImporter
             }
             catch (Exception ex)
             {
-                SetLastError(string.Format(StringLookup.cq(-860842225), ex.Message));
+                SetLastError(string.Format(StringLookup.Get(-860842225), ex.Message));
 
                 return result;
             }

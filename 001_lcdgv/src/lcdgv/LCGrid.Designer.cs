@@ -166,7 +166,7 @@ namespace lcdgv {
             this.copygrid.Name = "copygridToolStripMenuItem";
             this.copygrid.Size = new System.Drawing.Size(206, 22);
             this.copygrid.Text = "Copy visible columns to clipboard";
-            this.copygrid.Click += new System.EventHandler(this.colshowall_Click);
+            this.copygrid.Click += (sender, e) => this.CopyToClipboard();
             // 
             // toolStripSeparator1
             // 

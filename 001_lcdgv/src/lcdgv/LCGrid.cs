@@ -829,14 +829,6 @@ namespace lcdgv
             }
         }
 
-        private void colshowall_Click(object sender, EventArgs e)
-        {
-            foreach (DataGridViewColumn col in dgwMain.Columns)
-            {
-                col.Visible = true;
-            }
-        }
-
         private void dgwMain_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.ColumnIndex == -1 && e.RowIndex != -1 && this.AllowSelectRows && this.AllowRowHeaderClickForSelectRows)
@@ -848,8 +840,8 @@ namespace lcdgv
             if (e.Button == MouseButtons.Right && e.RowIndex > -1)
             {
                 DataRow drow = ((DataRowView)dgwMain.Rows[e.RowIndex].DataBoundItem).Row;
-                // A right-click makes the clicked row current, looked up by its CLID value.
-                int lastrowid = this.Binding.Find("CLID", (Guid)drow["CLID"]);
+                // A right-click makes the clicked row current, looked up by its key value.
+                int lastrowid = this.Binding.Find(PrimaryGUIDKeyName, (Guid)drow[PrimaryGUIDKeyName]);
                 if (lastrowid > -1) Binding.Position = lastrowid;
             }
         }

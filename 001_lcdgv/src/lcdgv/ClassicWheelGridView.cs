@@ -1,6 +1,18 @@
-internal sealed class WheelKeyGridView : System.Windows.Forms.DataGridView
+namespace lcdgv {
+internal sealed class ClassicWheelGridView : System.Windows.Forms.DataGridView
 {
 	private bool noHWheel = false;
+
+	/// <summary>True when the wheel scrolls as usual (UseClasicDataGridViewMouseWheel).</summary>
+	public bool ad()
+	{
+		return noHWheel;
+	}
+
+	public void ad( bool value )
+	{
+		noHWheel = value;
+	}
 
 	protected override void OnMouseWheel( System.Windows.Forms.MouseEventArgs ev )
 	{
@@ -20,4 +32,5 @@ internal sealed class WheelKeyGridView : System.Windows.Forms.DataGridView
 			System.Windows.Forms.SendKeys.Send( StringTable.DecString( -1636201802 ) );
 		}
 	}
+}
 }

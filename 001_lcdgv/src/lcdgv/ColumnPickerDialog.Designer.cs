@@ -1,4 +1,5 @@
-internal sealed partial class ColumnPickerForm : System.Windows.Forms.Form {
+namespace lcdgv {
+internal sealed partial class ColumnPickerDialog : System.Windows.Forms.Form {
 	private System.ComponentModel.IContainer components = null;
 
 	private System.Windows.Forms.ToolStrip tlchooser;
@@ -13,7 +14,7 @@ internal sealed partial class ColumnPickerForm : System.Windows.Forms.Form {
 
 	private int fromto;
 
-	public ColumnPickerForm( lcdgv.LCGrid lcg, int fromto_ )
+	public ColumnPickerDialog( lcdgv.LCGrid lcg, int fromto_ )
 	{
 		InitializeComponent();
 		mylcgrid = lcg;
@@ -37,4 +38,5 @@ internal sealed partial class ColumnPickerForm : System.Windows.Forms.Form {
 		}
 		base.Dispose( disposing );
 	}
+}
 }

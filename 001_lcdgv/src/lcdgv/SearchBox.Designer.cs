@@ -1,6 +1,7 @@
+namespace lcdgv {
 [System.ComponentModel.ToolboxItem( true )]
 [System.ComponentModel.DesignTimeVisible( true )]
-internal sealed partial class EscapeClosingTextBox : System.Windows.Forms.ToolStripTextBox
+internal sealed partial class SearchBox : System.Windows.Forms.ToolStripTextBox
 {
 	private System.EventHandler lostf;
 
@@ -16,4 +17,5 @@ internal sealed partial class EscapeClosingTextBox : System.Windows.Forms.ToolSt
 			return base.ProcessDialogKey( keyData );
 		}
 	}
+}
 }
