@@ -23,8 +23,11 @@ internal sealed partial class ColumnPickerDialog
 	{
 		System.Windows.Forms.DataGridViewColumnCollection cols = mylcgrid.dgwMain.Columns;
 		if ( fromto > -1 && fromto < cols.Count && cols[fromto].Visible ) return fromto;
-		System.Windows.Forms.DataGridViewColumn first = cols.GetFirstColumn( System.Windows.Forms.DataGridViewElementStates.Visible );
-		return first == null ? -1 : first.Index;
+		foreach ( System.Windows.Forms.DataGridViewColumn col in cols )
+		{
+			if ( col.Visible ) return col.Index;
+		}
+		return -1;
 	}
 
 	private void tbok_Click( object sender, System.EventArgs e )

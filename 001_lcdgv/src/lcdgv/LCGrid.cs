@@ -665,7 +665,8 @@ namespace lcdgv
 
                     this.TextSearchBoxLabel.Text = dgwMain.Columns[dgwMain.CurrentCell.ColumnIndex].HeaderText;
                     this.currSearchCol = dgwMain.Columns[dgwMain.CurrentCell.ColumnIndex].Name;
-                    this.currSearchColType = dgwMain.Columns[dgwMain.CurrentCell.ColumnIndex].ValueType;
+                    // Mono leaves ValueType empty on bound columns; the bound property's type stands in.
+                    this.currSearchColType = dgwMain.Columns[dgwMain.CurrentCell.ColumnIndex].ValueType ?? Binding.GetItemProperties(null)[this.currSearchCol].PropertyType;
                     this.TextSearchBox.Text = e.KeyChar.ToString();
                     this.toolStrip1.Visible = true;
                     this.FilterWaitForFirstChar = true;
