@@ -53,8 +53,10 @@ internal sealed class XmlSettingsStore
         ajx(section, key, XmlConvert.ToString(value), onlyIfMissing);
     }
 
+    /// <summary>Writes the file; a store that was never set writes nothing.</summary>
     public void awo()
     {
-        document.Save(path);
+        if (document.DocumentElement != null)
+            document.Save(path);
     }
 }

@@ -15,9 +15,13 @@ using System.Windows.Forms;
 internal static class Ui
 {
     private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
-    private static readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
+    private static readonly Queue<KeyValuePair<Func<Form, bool>, Action<Form>>> answers = new Queue<KeyValuePair<Func<Form, bool>, Action<Form>>>();
     private static readonly List<string> messages = new List<string>();
+    private static readonly HashSet<Form> answered = new HashSet<Form>();
     private static System.Windows.Forms.Timer timer;
+    private static DateTime started;
+    private static string leftOpen;
+    private static Exception answerFailure;
 
     static Ui()
     {
@@ -39,12 +43,19 @@ internal static class Ui
             {
                 answers.Clear();
                 messages.Clear();
+                started = DateTime.Now;
+                leftOpen = null;
+                answerFailure = null;
+                Watch();
                 try { body(); } catch (Exception ex) { failure = ex; }
                 foreach (Form form in new List<Form>(Application.OpenForms.Cast())) form.Dispose();
                 done.Set();
             });
             done.Wait();
         }
+        if (leftOpen != null)
+            throw new Exception("A window was left open: " + leftOpen + "; messages: " + string.Join(" | ", messages) + "; " + (answerFailure ?? failure), answerFailure ?? failure);
+        failure = answerFailure ?? failure;
         if (failure != null)
             throw new Exception(failure.Message, failure);
         if (answers.Count > 0)
@@ -54,18 +65,16 @@ internal static class Ui
     /// <summary>The next window of type T that opens gets act.</summary>
     public static void Answer<T>(Action<T> act) where T : Form
     {
-        Enqueue(form => { if (!(form is T)) return false; act((T)form); return true; });
+        Enqueue(form => form is T, form => act((T)form));
     }
 
     /// <summary>The next message box is closed with the result; its text is kept in Messages.</summary>
     public static void AnswerMessage(DialogResult result)
     {
-        Enqueue(form =>
+        Enqueue(form => form.GetType().Name == "MessageBoxForm", form =>
         {
-            if (form.GetType().Name != "MessageBoxForm") return false;
             messages.Add((string)Field(form, "msgbox_text"));
             form.DialogResult = result;
-            return true;
         });
     }
 
@@ -122,19 +131,41 @@ internal static class Ui
         throw new MissingFieldException(name);
     }
 
-    private static void Enqueue(Func<Form, bool> answer)
+    private static void Enqueue(Func<Form, bool> match, Action<Form> act)
     {
-        answers.Enqueue(answer);
+        answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(match, act));
+    }
+
+    /// <summary>
+    /// Answers the open modal windows; one that nothing answers within 20 seconds is cancelled,
+    /// and the test fails.
+    /// </summary>
+    private static void Watch()
+    {
         if (timer != null) return;
         timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (sender, e) =>
         {
-            if (answers.Count == 0) return;
             foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
             {
-                if (form.Visible && form.Modal && answers.Peek()(form))
+                if (!form.Visible || !form.Modal) continue;
+                if (answers.Count > 0 && !answered.Contains(form) && answers.Peek().Key(form))
                 {
-                    answers.Dequeue();
+                    // Run outside the tick, so the windows that the answer opens are answered too.
+                    Action<Form> act = answers.Dequeue().Value;
+                    answered.Add(form);
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        try { act(form); }
+                        catch (Exception ex) { answerFailure = answerFailure ?? ex; form.DialogResult = DialogResult.Cancel; }
+                    }));
+                    started = DateTime.Now;
+                    return;
+                }
+                if (DateTime.Now - started > TimeSpan.FromSeconds(20))
+                {
+                    leftOpen = leftOpen ?? form.GetType().Name + " " + form.Text + " " + (form.GetType().Name == "MessageBoxForm" ? Field(form, "msgbox_text") : "");
+                    form.DialogResult = DialogResult.Cancel;
                     return;
                 }
             }
