@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
 
@@ -109,9 +110,9 @@ internal sealed class ZipArchiver {
             if (filter.Length > 0) {
                 filter.Append('|');
             }
-            // Names are anchored and joined into one regex, e.g. "a.txt" and "b.txt" give
-            // "^a.txt$|^b.txt$".
-            filter.Append(@"^" + file + @"$");
+            // The filter is matched against each file's full path, so each full path is escaped,
+            // anchored and joined into one regex, e.g. "^/data/a\.txt$|^/data/b\.txt$".
+            filter.Append(@"^" + Regex.Escape(Path.GetFullPath(filePath)) + @"$");
         }
 
         // Create zip event holder so we can play with the params
