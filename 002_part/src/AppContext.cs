@@ -61,7 +61,20 @@ internal sealed class AppContext
     public void ReloadData()
     {
         groups = new BindingSource(data.Tables[0], null);
-        records = grouped ? new BindingSource(groups, "groupitems") : new BindingSource(data.Tables[1], null);
+        if (!grouped)
+        {
+            records = new BindingSource(data.Tables[1], null);
+            return;
+        }
+        records = new BindingSource();
+        groups.CurrentChanged += (sender, e) => FollowGroup();
+        FollowGroup();
+    }
+
+    /// <summary>The current group's items; with no group, none.</summary>
+    private void FollowGroup()
+    {
+        records.DataSource = groups.Count == 0 ? (object)data.Tables[1].Clone() : ((DataRowView)groups.Current).CreateChildView("groupitems");
     }
 
     public BindingSource GetGroups()

@@ -1,3 +1,4 @@
+using System.Data;
 using System.Windows.Forms;
 
 /// <summary>The record's list (its entries), shown in RecordListForm.</summary>
@@ -33,7 +34,12 @@ internal sealed class ListSession
     public BindingSource avt()
     {
         if (entries == null)
-            entries = new BindingSource(DataHelper.GetTable("select * from entries", record.ase()), null);
+        {
+            DataTable table = DataHelper.GetTable("select * from entries", record.ase());
+            // A deleted entry is already gone from the database, so the list lets go of it at once.
+            table.RowDeleted += (sender, e) => e.Row.AcceptChanges();
+            entries = new BindingSource(table, null);
+        }
         return entries;
     }
 

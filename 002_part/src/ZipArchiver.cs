@@ -254,12 +254,12 @@ internal sealed class ZipArchiver {
     private void OnCompressFailure(object sender, ScanFailureEventArgs e) {
         // Stops at the first failing entry, and the caller returns false.
         cancelled = true;
-        LastError(string.Format("The zip extraction failed on [{0}] with reason [{1}]", e.Name, e.Exception.Message));
+        LastError(string.Format("The zip creation failed on [{0}] with reason [{1}]", e.Name, e.Exception.Message));
         e.ContinueRunning = false;
     }
     private void OnExtractFailure(object sender, ScanFailureEventArgs e) {
         cancelled = true;
-        LastError(string.Format("The zip creation failed on [{0}] with reason [{1}]", e.Name, e.Exception.Message));
+        LastError(string.Format("The zip extraction failed on [{0}] with reason [{1}]", e.Name, e.Exception.Message));
         e.ContinueRunning = false;
     }
 

@@ -51,7 +51,15 @@ namespace System.Data.SqlServerCe
 
         public IDataReader ExecuteReader() { return inner.ExecuteReader(); }
 
-        public void Prepare() { inner.Prepare(); }
+        /// <summary>Compiles the command without running it; invalid SQL throws.</summary>
+        public void Prepare()
+        {
+            using (SqliteCommand explain = (SqliteCommand)inner.Clone())
+            {
+                explain.CommandText = "EXPLAIN " + inner.CommandText;
+                explain.ExecuteReader().Dispose();
+            }
+        }
 
         public void Dispose() { inner.Dispose(); }
 

@@ -199,7 +199,7 @@ public class RecordTests
         ZipArchiver reader = new ZipArchiver(zip, target);
         reader.Password("otra");
         Assert.False(reader.Extract());
-        Assert.NotEmpty(reader.LastError());
+        Assert.StartsWith("The zip extraction failed", reader.LastError());
         reader = new ZipArchiver(zip, target);
         reader.Password("clave");
         Assert.True(reader.Extract());
