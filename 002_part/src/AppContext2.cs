@@ -84,13 +84,16 @@ internal sealed class AppContext2
         return settings;
     }
 
+    /// <summary>A message box; it ends the status line first, as do the other message boxes.</summary>
     public void ShowMessage(string text)
     {
+        awv();
         MessageBox.Show(text, akq(), MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     public DialogResult ShowMessage(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
     {
+        awv();
         return MessageBox.Show(text, caption, buttons, icon);
     }
 
@@ -126,6 +129,7 @@ internal sealed class AppContext2
 
     public void ShowError(string text)
     {
+        awv();
         MessageBox.Show(text, akq(), MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
 }
