@@ -24,12 +24,6 @@ public class BrowserTests
 
     private static Guid CurrentKey(BindingSource rows) => (Guid)((DataRowView)rows.Current)[Key];
 
-    private static void Answer(string text) => Ui.Answer<ConnectionDialog>(dialog =>
-    {
-        ((TextBox)Ui.Field(dialog, "answerTextBox")).Text = text;
-        ((Button)Ui.Field(dialog, "okButton")).PerformClick();
-    });
-
     [Fact]
     public void P14_GroupsSearchAndLayoutKeptBetweenOpenings()
     {
@@ -45,7 +39,7 @@ public class BrowserTests
                 DataHelper.SelectRow(context.GetGroups(), Key, Data.South);
                 Assert.Equal("Arandela", ((DataRowView)context.GetRecords().Current)[Name]);
                 DataHelper.SelectRow(context.GetGroups(), Key, Data.North);
-                Answer("tuer");
+                Catalogs.Answer("tuer");
                 Press(browser, Keys.F3);
                 Assert.Equal(1, context.GetRecords().Count);
                 Assert.True(((Panel)Ui.Field(browser, "SearchInfoPanel")).Visible);
@@ -53,7 +47,7 @@ public class BrowserTests
                 Assert.Equal(2, context.GetRecords().Count);
                 Press(browser, Keys.F5);
                 Assert.Equal(3, context.GetRecords().Count);
-                Answer("nada");
+                Catalogs.Answer("nada");
                 Ui.AnswerMessage(DialogResult.OK);
                 Press(browser, Keys.F3);
                 Assert.Equal(3, context.GetRecords().Count);

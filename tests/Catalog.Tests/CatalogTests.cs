@@ -166,11 +166,7 @@ public class CatalogTests
             foreach (string answer in new[] { "no", "Si" })
             {
                 Ui.AnswerMessage(DialogResult.OK);
-                Ui.Answer<ConnectionDialog>(dialog =>
-                {
-                    ((TextBox)Ui.Field(dialog, "answerTextBox")).Text = answer;
-                    ((Button)Ui.Field(dialog, "okButton")).PerformClick();
-                });
+                Catalogs.Answer(answer);
                 if (answer == "no") Ui.AnswerMessage(DialogResult.OK);
                 Catalogs.Click(list, "cmdDelete");
             }

@@ -25,6 +25,16 @@ internal static class Catalogs
         return (MainForm2)((Panel)Ui.Field(main, "contentPanel")).Controls[0];
     }
 
+    /// <summary>The next ConnectionDialog is answered with the text and OK.</summary>
+    public static void Answer(string text)
+    {
+        Ui.Answer<ConnectionDialog>(dialog =>
+        {
+            ((TextBox)Ui.Field(dialog, "answerTextBox")).Text = text;
+            ((Button)Ui.Field(dialog, "okButton")).PerformClick();
+        });
+    }
+
     public static void Click(Form form, string button)
     {
         ((ToolStripItem)Ui.Field(form, button)).PerformClick();

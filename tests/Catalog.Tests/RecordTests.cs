@@ -150,7 +150,8 @@ public class RecordTests
                         Assert.Equal(1, list.Session().avt().Count);
                         Catalogs.Click(list, "toolStripClose");
                     });
-                    Ui.Call(Ui.Field(editor, button), button == "lockButton" ? "PerformClick" : "PerformClick");
+                    if (button == "lockButton") Catalogs.Click(editor, button);
+                    else Get<Button>(editor, button).PerformClick();
                 }
                 Catalogs.Click(editor, "homeButton");
             });
@@ -169,11 +170,7 @@ public class RecordTests
             {
                 foreach (string answer in new[] { "no", StringLookup.Get(-860825331), StringLookup.Get(-860825331) })
                 {
-                    Ui.Answer<ConnectionDialog>(dialog =>
-                    {
-                        ((TextBox)Ui.Field(dialog, "answerTextBox")).Text = answer;
-                        ((Button)Ui.Field(dialog, "okButton")).PerformClick();
-                    });
+                    Catalogs.Answer(answer);
                     if (answer != "no") Ui.AnswerMessage(Ui.Messages.Count == 0 ? DialogResult.No : DialogResult.Yes);
                     Ui.Call(editor, "NewBadgeLabel_DoubleClick", null, EventArgs.Empty);
                     Assert.Equal(Ui.Messages.Count < 2, Get<Label>(editor, "newBadgeLabel").Visible);
