@@ -21,6 +21,11 @@ internal static class DataHelper
     {
         SqlCeCommand command = connection.CreateCommand();
         command.CommandText = sql;
+        return GetTable(command);
+    }
+
+    public static DataTable GetTable(SqlCeCommand command)
+    {
         DataTable table = new DataTable();
         using (IDataReader reader = command.ExecuteReader())
         {

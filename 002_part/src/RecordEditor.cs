@@ -24,13 +24,7 @@ internal sealed class RecordEditor
     /// <summary>Shows the entry in the sale editor and saves its point discount on OK.</summary>
     public bool apt(Guid id)
     {
-        SqlCeCommand command = Command("select * from entries where PCId = @id", id);
-        DataTable table = new DataTable();
-        using (IDataReader reader = command.ExecuteReader())
-        {
-            table.Load(reader);
-        }
-        entry = table.Rows[0];
+        entry = DataHelper.GetTable(Command("select * from entries where PCId = @id", id)).Rows[0];
         pointDiscount = Amount(-860820146);
         using (SaleEditorForm form = new SaleEditorForm())
         {
@@ -38,7 +32,7 @@ internal sealed class RecordEditor
             if (form.ShowDialog() != DialogResult.OK)
                 return false;
         }
-        command = Command("update entries set [" + StringLookup.Get(-860820146) + "] = @value where PCId = @id", id);
+        SqlCeCommand command = Command("update entries set [" + StringLookup.Get(-860820146) + "] = @value where PCId = @id", id);
         command.Parameters.AddWithValue("@value", pointDiscount);
         command.ExecuteNonQuery();
         return true;
