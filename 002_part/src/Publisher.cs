@@ -3,14 +3,11 @@ using System.Windows.Forms;
 /// <summary>Shows the record browser (RecordBrowserForm) on the context it is given.</summary>
 internal sealed class Publisher
 {
-    private readonly AppContext2 host;
-    private readonly RowDuplicator record;
     private AppContext context;
 
+    /// <summary>The host and record reach the browser through the context that anx() gives.</summary>
     public Publisher(AppContext2 host, RowDuplicator record)
     {
-        this.host = host;
-        this.record = record;
     }
 
     public void anx(AppContext value)
