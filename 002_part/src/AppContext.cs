@@ -71,10 +71,22 @@ internal sealed class AppContext
         FollowGroup();
     }
 
-    /// <summary>The current group's items; with no group, none.</summary>
+    /// <summary>
+    /// The current group's items, in a table of their own, so the grid's copy finds a DataTable;
+    /// with no group, none.
+    /// </summary>
     private void FollowGroup()
     {
-        records.DataSource = groups.Count == 0 ? (object)data.Tables[1].Clone() : ((DataRowView)groups.Current).CreateChildView("groupitems");
+        DataTable items = data.Tables[1].Clone();
+        if (groups.Count > 0)
+        {
+            foreach (DataRow row in ((DataRowView)groups.Current).Row.GetChildRows("groupitems"))
+                items.ImportRow(row);
+        }
+
+        // Mono keeps the list's sort but does not apply it to a new data source.
+        items.DefaultView.Sort = records.Sort;
+        records.DataSource = items;
     }
 
     public BindingSource GetGroups()

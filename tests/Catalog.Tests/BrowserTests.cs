@@ -36,9 +36,17 @@ public class BrowserTests
             {
                 AppContext context = browser.GetContext();
                 Assert.True(context.IsGrouped());
+                LCGrid grid = (LCGrid)Ui.Field(browser, "RecordGrid");
+                grid.InterlockingSignal = "InterLockingSignal";
+                Ui.Call(browser, "BindGrids");
+                grid.SortColumn(Name, ListSortDirection.Descending);
                 DataHelper.SelectRow(context.GetGroups(), Key, Data.South);
                 Assert.Equal("Arandela", ((DataRowView)context.GetRecords().Current)[Name]);
                 DataHelper.SelectRow(context.GetGroups(), Key, Data.North);
+                Assert.Equal("Tuerca", ((DataRowView)context.GetRecords()[0])[Name]);
+                grid.CopyToClipboard();
+                string[] lines = Clipboard.GetText().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal(new[] { Name, "Tuerca", "Tornillo" }, Array.ConvertAll(lines, line => line.Split('\t')[0]));
                 Catalogs.Answer("tuer");
                 Press(browser, Keys.F3);
                 Assert.Equal(1, context.GetRecords().Count);
@@ -47,13 +55,12 @@ public class BrowserTests
                 Assert.Equal(2, context.GetRecords().Count);
                 Press(browser, Keys.F5);
                 Assert.Equal(3, context.GetRecords().Count);
+                grid.CopyToClipboard();
+                Assert.Equal(4, Clipboard.GetText().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Length);
                 Catalogs.Answer("nada");
                 Ui.AnswerMessage(DialogResult.OK);
                 Press(browser, Keys.F3);
                 Assert.Equal(3, context.GetRecords().Count);
-                LCGrid grid = (LCGrid)Ui.Field(browser, "RecordGrid");
-                grid.InterlockingSignal = "InterLockingSignal";
-                Ui.Call(browser, "BindGrids");
                 grid.SortColumn(Name, ListSortDirection.Descending);
                 context.GetRecords().Position = 1;
                 kept = CurrentKey(context.GetRecords());

@@ -105,14 +105,22 @@ public class CatalogTests
         {
             AppContext2 host = new AppContext2(Ui.TempFolder());
             Catalogs.Make(host, "Norte", "Catálogo norte");
+            Catalogs.Make(host, "Sur", "Catálogo sur");
             MainForm2 list = Catalogs.Start(host);
             int opened = 0;
             for (int i = 0; i < 3; i++)
                 Ui.Answer<MainForm3>(editor => { opened++; Assert.Equal(Guid.Empty != editor.GetCurrentRecord().asf(), true); Catalogs.Click(editor, "homeButton"); });
             Catalogs.Click(list, "cmdSelect");
             Ui.Call(list, "SelectRow", list, new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)));
-            Ui.Call(list, "SelectRow", list, new KeyPressEventArgs('\r'));
+            // Enter as the bound grid gets it: KeyDown, then KeyPress; the current row stays.
+            lcdgv.LCGrid grid = (lcdgv.LCGrid)Ui.Field(list, "MainGrid");
+            grid.InterlockingSignal = "InterLockingSignal";
+            grid.dgwMain.DataSource = list.GetDataContext().PageBindings();
+            object first = Current(list)["pcim"];
+            Ui.Call(grid.dgwMain, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            Ui.Call(grid.dgwMain, "OnKeyPress", new KeyPressEventArgs('\r'));
             Assert.Equal(3, opened);
+            Assert.Equal(first, Current(list)["pcim"]);
             Assert.True((bool)Current(list)["currentPCIM"]);
         });
     }

@@ -62,6 +62,11 @@ public class GridTests
             Assert.Equal(new[] { "Key", "Nombre", "Activo", "Precio", "Día" }, new[] { 0, 1, 2, 3, 4 }.Select(i => grid.dgwMain.Columns[i].HeaderText));
             Assert.False(grid.dgwMain.Columns[0].Visible);
             Assert.Equal("Beatriz", grid.dgwMain.Rows[1].Cells[1].FormattedValue);
+            TextBox other = new TextBox();
+            grid.Parent.Controls.Add(other);
+            other.Focus();
+            grid.Focus();
+            Assert.True(grid.dgwMain.Focused);
         });
     }
 
@@ -99,9 +104,13 @@ public class GridTests
             Type(grid, 4, new DateTime(2023, 7, 9).ToShortDateString());
             Assert.Equal(Carla, Current(rows));
             grid.CloseSearchBox();
+            ((DataTable)rows.DataSource).Rows.Add(Guid.NewGuid(), null, false, 1m, DateTime.Today);
             rows.Filter = "Active = true";
             Type(grid, 1, "B");
             Assert.Equal(0, rows.Count);
+            ((ToolStripTextBox)Ui.Field(grid, "TextSearchBox")).Text = "";
+            Ui.Call(grid, "TextFilterFilterRows");
+            Assert.Equal(2, rows.Count);
         });
     }
 
@@ -115,7 +124,10 @@ public class GridTests
             rows.Position = 1;
             Type(grid, 1, "Ana");
             Assert.Equal(Ana, Current(rows));
-            Key(grid, Keys.Escape);
+            // Esc typed in the search box is taken before the form's key preview.
+            TextBox box = ((ToolStripTextBox)Ui.Field(grid, "TextSearchBox")).TextBox;
+            Message esc = Message.Create(box.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+            Assert.True(box.PreProcessMessage(ref esc));
             Assert.Equal("Active = true", rows.Filter);
             Assert.Equal(Ana, Current(rows));
             Assert.False(((ToolStrip)Ui.Field(grid, "toolStrip1")).Visible);
@@ -164,7 +176,8 @@ public class GridTests
             Ui.Call(grid, "dgwMain_CellMouseDown", grid.dgwMain, new DataGridViewCellMouseEventArgs(-1, 2, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             Assert.Equal(0, grid.SelectedCount);
             grid.AllowSelectRows = true;
-            Ui.Call(grid, "dgwMain_CellMouseDown", grid.dgwMain, new DataGridViewCellMouseEventArgs(-1, 2, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Rectangle header = grid.dgwMain.GetCellDisplayRectangle(-1, 2, false);
+            Ui.Call(grid.dgwMain, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0));
             Assert.Equal(Carla, (Guid)grid.SelectedRows[0]["CLID"]);
             Key(grid, Keys.Shift | Keys.Down);
             Assert.Equal(2, grid.SelectedCount);

@@ -14,6 +14,12 @@ internal sealed class ClassicWheelGridView : System.Windows.Forms.DataGridView
 		noHWheel = value;
 	}
 
+	protected override bool ProcessDataGridViewKey( System.Windows.Forms.KeyEventArgs e )
+	{
+		// A key that a KeyDown handler marked handled stays with it, as on Windows; Mono moves on anyway.
+		return e.Handled || base.ProcessDataGridViewKey( e );
+	}
+
 	protected override void OnMouseWheel( System.Windows.Forms.MouseEventArgs ev )
 	{
 		// When set, normal wheel scrolling applies; otherwise the wheel is turned into key presses

@@ -51,6 +51,7 @@ namespace lcdgv
         private bool allowrowheadreclikforselectrows;
         private bool allowinsertkeyforselectrows;
         private bool allowspacebarkeyforselectrows;
+        private bool entering;
 
         public LCGrid()
         {
@@ -71,6 +72,7 @@ namespace lcdgv
             AllowSpaceBarKeyForSelectRows = false;
 
             this.Enter += new System.EventHandler(this.m_value_Enter);
+            this.dgwMain.MouseDown += new MouseEventHandler(this.dgwMain_MouseDown);
             // Each event starts with an empty handler, so Invoke never meets a null delegate.
             selectionRowsChanged += OnSelectionRowsChanged;
             rowScrollChanged += RowScrollChanged;
@@ -429,7 +431,11 @@ namespace lcdgv
 
         private void m_value_Enter(object sender, EventArgs e)
         {
+            // Mono raises Enter again from inside Select, before focus moves; that call returns.
+            if (this.entering) return;
+            this.entering = true;
             this.dgwMain.Select();
+            this.entering = false;
         }
 
         private void dgwMain_ColumnHeaderMouseClick(object sender, EventArgs e)
@@ -464,7 +470,7 @@ namespace lcdgv
             {
                 // An empty search box matches every row, including rows where the column is null.
                 if (string.IsNullOrEmpty(searchValue))
-                    strFilter = strFilter + string.Format("Convert([{0}],'System.String') LIKE '*' OR [{1}] IS NULL", currSearchCol, currSearchCol);
+                    strFilter = strFilter + string.Format("(Convert([{0}],'System.String') LIKE '*' OR [{1}] IS NULL)", currSearchCol, currSearchCol);
                 else
                 {
                     // Typing "ab" gives the pattern 'ab*', a prefix match. With Full text checked
@@ -845,6 +851,26 @@ namespace lcdgv
                 int lastrowid = this.Binding.Find(PrimaryGUIDKeyName, (Guid)drow[PrimaryGUIDKeyName]);
                 if (lastrowid > -1) Binding.Position = lastrowid;
             }
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            // Esc in the search box closes the search, before the form's key preview sees it. Windows
+            // hands it to the search box's ProcessDialogKey; Mono's ToolStrip never does.
+            if (keyData == Keys.Escape && this.TextSearchBox.Focused)
+            {
+                this.CloseButton_Click();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private void dgwMain_MouseDown(object sender, MouseEventArgs e)
+        {
+            // Windows raises CellMouseDown with column -1 for a row-header click; Mono raises none.
+            DataGridView.HitTestInfo hti = dgwMain.HitTest(e.X, e.Y);
+            if (hti.Type == DataGridViewHitTestType.RowHeader && Type.GetType("Mono.Runtime") != null)
+                this.dgwMain_CellMouseDown(sender, new DataGridViewCellMouseEventArgs(-1, hti.RowIndex, e.X - hti.ColumnX, e.Y - hti.RowY, e));
         }
 
         private void dgwMain_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
