@@ -855,9 +855,9 @@ namespace lcdgv
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Esc in the search box closes the search, before the form's key preview sees it. Windows
-            // hands it to the search box's ProcessDialogKey; Mono's ToolStrip never does.
-            if (keyData == Keys.Escape && this.TextSearchBox.Focused)
+            // Windows hands Esc in the search box to the box's ProcessDialogKey; Mono's ToolStrip never
+            // does, and the form's key preview would see it next, so it closes the search here.
+            if (keyData == Keys.Escape && this.TextSearchBox.Focused && Type.GetType("Mono.Runtime") != null)
             {
                 this.CloseButton_Click();
                 return true;
