@@ -145,9 +145,11 @@ internal sealed class DatabaseBuilder
         lcConnectionString = string.Format("Data Source={0};Max Database Size=256;persist security info=False;", lcDataSource);
         try
         {
-            lcEngine = new SqlCeEngine();
-            lcEngine.LocalConnectionString = lcConnectionString;
-            lcEngine.CreateDatabase();
+            using (lcEngine = new SqlCeEngine())
+            {
+                lcEngine.LocalConnectionString = lcConnectionString;
+                lcEngine.CreateDatabase();
+            }
         }
         catch (Exception ex)
         {
@@ -180,6 +182,7 @@ internal sealed class DatabaseBuilder
         catch (Exception ex)
         {
             this.SetErrorMessage("No se pudo crear la tabla de catálogos. Error:" + ex.Message);
+            lcConnection.Close();
             Continue = ret;
             return Continue;
         }

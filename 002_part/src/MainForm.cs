@@ -77,6 +77,7 @@ internal sealed class MainForm : Form
 		if (flag)
 		{
 			this.Close();
+			return;
 		}
 		this.GetSession().ShowMessage(StringLookup.Get(-860846453), false);
 		PageManager pageManager = new PageManager(this.GetSession());

@@ -215,7 +215,7 @@ internal sealed class MainForm2 : Form
         this.MainGrid.VisibleFullTextButton = false;
         // The column keys must match the column names of the bound table.
         this.MainGrid.AddColumn("friendlyname", "Nombre", true, 150);
-        this.MainGrid.AddColumn("datemodified", "PCIM", true, 150);
+        this.MainGrid.AddColumn("pcim", "PCIM", true, 150);
         this.MainGrid.AddColumn("description", "Descripción", true, 250);
         this.MainGrid.dgwMain.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         this.MainGrid.dgwMain.DefaultCellStyle.Font = this.mnuVertical.Font;

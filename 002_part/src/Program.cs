@@ -13,6 +13,9 @@ internal static class Program
     {
         Application.EnableVisualStyles();
         string dataFolder = args.Length > 0 ? args[0] : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Catalog");
-        Application.Run(new MainForm(new AppContext2(dataFolder)));
+        ApplicationContext context = new ApplicationContext(new MainForm(new AppContext2(dataFolder)));
+        // Mono's loop waits for the main form's window to go, and a form closed in its Load has none.
+        context.MainForm.Disposed += delegate { context.MainForm = null; Application.ExitThread(); };
+        Application.Run(context);
     }
 }

@@ -103,10 +103,12 @@ internal sealed class RecordEditor2
         try
         {
             File.Delete(localFile);
-            SqlCeEngine engine = new SqlCeEngine();
-            engine.LocalConnectionString = "Data Source=" + localFile;
-            engine.CreateDatabase();
-            using (SqlCeConnection connection = new SqlCeConnection(engine.LocalConnectionString))
+            using (SqlCeEngine engine = new SqlCeEngine())
+            {
+                engine.LocalConnectionString = "Data Source=" + localFile;
+                engine.CreateDatabase();
+            }
+            using (SqlCeConnection connection = new SqlCeConnection("Data Source=" + localFile))
             {
                 connection.Open();
                 SqlCeCommand command = connection.CreateCommand();

@@ -155,13 +155,13 @@ partial class RecordListForm
         this.toolStripEdit.BackColor = global::System.Drawing.Color.WhiteSmoke;
         this.toolStripEdit.Font = new global::System.Drawing.Font("Tahoma", 12F);
         this.toolStripEdit.ForeColor = global::System.Drawing.Color.Black;
-        this.toolStripEdit.Image = ((global::System.Drawing.Image)(resources.GetObject("toolStripInsert.Image")));
+        this.toolStripEdit.Image = ((global::System.Drawing.Image)(resources.GetObject("toolStripUpdate.Image")));
         this.toolStripEdit.ImageScaling = global::System.Windows.Forms.ToolStripItemImageScaling.None;
         this.toolStripEdit.ImageTransparentColor = global::System.Drawing.Color.Magenta;
-        this.toolStripEdit.Name = "toolStripInsert";
+        this.toolStripEdit.Name = "toolStripUpdate";
         this.toolStripEdit.Padding = new global::System.Windows.Forms.Padding(15, 0, 0, 0);
         this.toolStripEdit.Size = new global::System.Drawing.Size(175, 64);
-        this.toolStripEdit.Text = "Insert (F1)";
+        this.toolStripEdit.Text = "Update";
         this.toolStripEdit.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
         this.toolStripEdit.Click += new global::System.EventHandler(this.toolStripEdit_Click);
         // 
@@ -175,13 +175,13 @@ partial class RecordListForm
         this.toolStripDelete.BackColor = global::System.Drawing.Color.WhiteSmoke;
         this.toolStripDelete.Font = new global::System.Drawing.Font("Tahoma", 12F);
         this.toolStripDelete.ForeColor = global::System.Drawing.Color.Black;
-        this.toolStripDelete.Image = ((global::System.Drawing.Image)(resources.GetObject("toolStripUpdate.Image")));
+        this.toolStripDelete.Image = ((global::System.Drawing.Image)(resources.GetObject("toolStripDelete.Image")));
         this.toolStripDelete.ImageScaling = global::System.Windows.Forms.ToolStripItemImageScaling.None;
         this.toolStripDelete.ImageTransparentColor = global::System.Drawing.Color.Magenta;
-        this.toolStripDelete.Name = "toolStripUpdate";
+        this.toolStripDelete.Name = "toolStripDelete";
         this.toolStripDelete.Padding = new global::System.Windows.Forms.Padding(15, 0, 0, 0);
         this.toolStripDelete.Size = new global::System.Drawing.Size(222, 64);
-        this.toolStripDelete.Text = "Update (Shift+Del)";
+        this.toolStripDelete.Text = "Delete (Shift+Del)";
         this.toolStripDelete.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
         this.toolStripDelete.Click += new global::System.EventHandler(this.toolStripDelete_Click);
         // 
@@ -195,13 +195,13 @@ partial class RecordListForm
         this.toolStripInsert.BackColor = global::System.Drawing.Color.WhiteSmoke;
         this.toolStripInsert.Font = new global::System.Drawing.Font("Tahoma", 12F);
         this.toolStripInsert.ForeColor = global::System.Drawing.Color.Black;
-        this.toolStripInsert.Image = ((global::System.Drawing.Image)(resources.GetObject("toolStripDelete.Image")));
+        this.toolStripInsert.Image = ((global::System.Drawing.Image)(resources.GetObject("toolStripInsert.Image")));
         this.toolStripInsert.ImageScaling = global::System.Windows.Forms.ToolStripItemImageScaling.None;
         this.toolStripInsert.ImageTransparentColor = global::System.Drawing.Color.Magenta;
-        this.toolStripInsert.Name = "toolStripDelete";
+        this.toolStripInsert.Name = "toolStripInsert";
         this.toolStripInsert.Padding = new global::System.Windows.Forms.Padding(15, 0, 0, 0);
         this.toolStripInsert.Size = new global::System.Drawing.Size(134, 64);
-        this.toolStripInsert.Text = "Delete";
+        this.toolStripInsert.Text = "Insert (F1)";
         this.toolStripInsert.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
         this.toolStripInsert.Click += new global::System.EventHandler(this.toolStripInsert_Click);
         // 

@@ -43,10 +43,12 @@ internal sealed class SearchForm : Form {
     // Stores the edited query in the session and validates it
     private bool SaveQuery() {
         bool saved = false;
-        // The text is stored in the session before validation, so rejected text still stays in the
-        // session's query while the dialog stays open.
+        // The text is stored in the session for validation; rejected text gives the session back
+        // its earlier query, so a later Cancel keeps that one.
+        string earlier = Session().Query().GetSql();
         Session().Query().SetSql(queryTextBox.Text);
         if (!Session().Query().Validate()) {
+            Session().Query().SetSql(earlier);
             Session().Messages().ShowError(Session().Query().ErrorMessage());
             return saved;
         }

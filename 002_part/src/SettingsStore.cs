@@ -118,22 +118,23 @@ internal sealed class SettingsStore {
         object existingId = DataHelper.ExecuteScalar("select ID from usersettings where user_ID = '" + Quote(userId) + "' and item = '" + Quote(item) + "'", Connection());
         // The fresh id is used only when no row exists yet.
         Guid id = Guid.NewGuid();
-        SqlCeCommand command = Connection().CreateCommand();
-        command.Parameters.Clear();
-        if (existingId == null) {
-            command.CommandText = "insert into usersettings ([ID], [user_ID], [item], [Value]) values (@ggfc741a1c@, @ggc2ee01d3@, @ggde7006fdo@, @ggaab6d0ff@)";
-            command.Parameters.AddWithValue("@ggfc741a1c@", id);
-            command.Parameters.AddWithValue("@ggc2ee01d3@", userId);
-            command.Parameters.AddWithValue("@ggde7006fdo@", item);
-            command.Parameters.AddWithValue("@ggaab6d0ff@", value);
-        } else {
-            // The ID column must hold a Guid, or this cast throws InvalidCastException.
-            id = (Guid)existingId;
-            command.CommandText = "update usersettings set [Value] = @ggaab6d0ff@ where [ID] = @ggfc741a1c@";
-            command.Parameters.AddWithValue("@ggaab6d0ff@", value);
-            command.Parameters.AddWithValue("@ggfc741a1c@", id);
+        using (SqlCeCommand command = Connection().CreateCommand()) {
+            command.Parameters.Clear();
+            if (existingId == null) {
+                command.CommandText = "insert into usersettings ([ID], [user_ID], [item], [Value]) values (@ggfc741a1c@, @ggc2ee01d3@, @ggde7006fdo@, @ggaab6d0ff@)";
+                command.Parameters.AddWithValue("@ggfc741a1c@", id);
+                command.Parameters.AddWithValue("@ggc2ee01d3@", userId);
+                command.Parameters.AddWithValue("@ggde7006fdo@", item);
+                command.Parameters.AddWithValue("@ggaab6d0ff@", value);
+            } else {
+                // The ID column must hold a Guid, or this cast throws InvalidCastException.
+                id = (Guid)existingId;
+                command.CommandText = "update usersettings set [Value] = @ggaab6d0ff@ where [ID] = @ggfc741a1c@";
+                command.Parameters.AddWithValue("@ggaab6d0ff@", value);
+                command.Parameters.AddWithValue("@ggfc741a1c@", id);
+            }
+            command.ExecuteNonQuery();
         }
-        command.ExecuteNonQuery();
     }
 
     // Escapes a value for use inside a quoted SQL literal

@@ -16,6 +16,7 @@ internal sealed class SqlCeImporter
 	private string				sourceName;             //       Name of the database to be loaded.							This does NOT include the path to the xml file.
 	private System.Data.DataSet	importedData;           //       Dataset that contains the reference database that was loaded and that we are importing the data from (in legacy xml format).
 	private string				lastError;              //		   Error text.
+	private SqlCeTransaction	transaction;            //       Transaction of the clearing and the inserts of an import.
 
 
 	/// <summary>
@@ -142,28 +143,32 @@ internal sealed class SqlCeImporter
                 return result;
             }
 
-        // From here on, a false return leaves the earlier steps applied. Nothing in this method
-        // restores rows that were already cleared or inserted.
-        if (!ClearTables())
-            return result;
+        // The clearing and the inserts run in one transaction: a false return or an error rolls
+        // back the rows that were already cleared or inserted.
+        using (transaction = GetTargetStore().ase().BeginTransaction())
+        {
+            if (!ClearTables())
+                return result;
 
-        // The insert order differs from the order in ClearTables. Both lists must name the same
-        // five tables so that every cleared table is refilled.
-        if (!InsertTable(StringLookup.Get(-860844326)))
-            return result;
+            // The insert order differs from the order in ClearTables. Both lists must name the same
+            // five tables so that every cleared table is refilled.
+            if (!InsertTable(StringLookup.Get(-860844326)))
+                return result;
 
-        if (!InsertTable(StringLookup.Get(-860844343)))
-            return result;
+            if (!InsertTable(StringLookup.Get(-860844343)))
+                return result;
 
-        if (!InsertTable(StringLookup.Get(-860844289)))
-            return result;
+            if (!InsertTable(StringLookup.Get(-860844289)))
+                return result;
 
-        if (!InsertTable(StringLookup.Get(-860844302)))
-            return result;
+            if (!InsertTable(StringLookup.Get(-860844302)))
+                return result;
 
-        if (!InsertTable(StringLookup.Get(-860844313)))
-            return result;
+            if (!InsertTable(StringLookup.Get(-860844313)))
+                return result;
 
+            transaction.Commit();
+        }
 
         //  finally, we change the id, serial no and the date saved.
 
@@ -258,15 +263,14 @@ internal sealed class SqlCeImporter
         //     check integrity of the data
 
 
-        if (!GetImportedData().Tables.Contains(StringLookup.Get(-860828031)))
+        if (!GetImportedData().Tables.Contains(StringLookup.Get(-860828031)) || GetImportedData().Tables[StringLookup.Get(-860828031)].Rows.Count == 0)
         {
             SetLastError(string.Format(StringLookup.Get(-860844700), GetSourceName()));
             
             return result;
         }
 
-        // There is no row-count check here. An empty table throws out of this method instead of
-        // returning false.
+        // The check above makes sure the table has a first row to read.
         if (GetImportedData().Tables[StringLookup.Get(-860828031)].Rows[0][StringLookup.Get(-860847024)].ToString() != StringLookup.Get(-860845350))
         {
             SetLastError(string.Format(StringLookup.Get(-860845373), GetSourceName()));	// not recognised format
@@ -309,9 +313,14 @@ internal sealed class SqlCeImporter
         Application.DoEvents();
 
 
-        // The data set must contain this table. Otherwise the lookup yields null and the column
-        // loop throws.
+        // A table that the data set lacks is reported like a missing table of the archive.
         table = GetImportedData().Tables[tableName];
+        if (table == null)
+        {
+            SetLastError(string.Format(StringLookup.Get(-860844700), GetSourceName()));
+
+            return result;
+        }
         sql = new StringBuilder();
 
         sql.Append(string.Format(StringLookup.Get(-860846037), tableName));
@@ -345,24 +354,27 @@ internal sealed class SqlCeImporter
 
         foreach (DataRow			row in table.Rows)
         {
-            // A new command is created for each row. The SQL text stays the same, and only the
-            // parameter values change.
-            command = GetTargetStore().ase().CreateCommand();
-
-            command.CommandText = sql.ToString();
-
-            for (columnIndex = 0; columnIndex < table.Columns.Count; columnIndex++)
-                command.Parameters.AddWithValue(StringLookup.Get(-860845961) + "p" + columnIndex.ToString(), row[table.Columns[columnIndex].ColumnName]);
-
-            try
+            // A new command is created for each row, in the import's transaction. The SQL text stays
+            // the same, and only the parameter values change.
+            using (command = GetTargetStore().ase().CreateCommand())
             {
-                command.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                SetLastError(string.Format(StringLookup.Get(-860845969), tableName, ex.Message));
+                command.Transaction = transaction;
 
-                return result;
+                command.CommandText = sql.ToString();
+
+                for (columnIndex = 0; columnIndex < table.Columns.Count; columnIndex++)
+                    command.Parameters.AddWithValue(StringLookup.Get(-860845961) + "p" + columnIndex.ToString(), row[table.Columns[columnIndex].ColumnName]);
+
+                try
+                {
+                    command.ExecuteNonQuery();
+                }
+                catch (Exception ex)
+                {
+                    SetLastError(string.Format(StringLookup.Get(-860845969), tableName, ex.Message));
+
+                    return result;
+                }
             }
 
             rowCount++;
@@ -410,19 +422,22 @@ internal sealed class SqlCeImporter
 
         foreach (string				tableName in tableNames)
         {
-            command = GetTargetStore().ase().CreateCommand();
+            using (command = GetTargetStore().ase().CreateCommand())
+            {
+                command.Transaction = transaction;
 
-            command.CommandText = string.Format(StringLookup.Get(-860842009), tableName);
+                command.CommandText = string.Format(StringLookup.Get(-860842009), tableName);
             
-            try
-            {
-                command.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                SetLastError(string.Format(StringLookup.Get(-860842225), ex.Message));
+                try
+                {
+                    command.ExecuteNonQuery();
+                }
+                catch (Exception ex)
+                {
+                    SetLastError(string.Format(StringLookup.Get(-860842225), ex.Message));
 
-                return result;
+                    return result;
+                }
             }
         }
 

@@ -166,6 +166,7 @@ internal sealed class ZipArchiver {
     //     True if the zip file is succesfully extracted.
     public bool Extract() {
         bool result = false;
+        cancelled = false; // Error has not occured yet
         var events = new FastZipEvents();
         events.FileFailure = OnExtractFailure;
         events.ProcessFile = OnExtractFile;
@@ -224,29 +225,25 @@ internal sealed class ZipArchiver {
 
     // ZIP EVENTS
     private void OnCompressFile(object sender, ScanEventArgs e) {
-        if (IsSilent()) {
-            cancelled = true;
+        if (cancelled) {
             LastError("Zip cancelled by the user.");
             e.ContinueRunning = false;
         }
     }
     private void OnExtractFile(object sender, ScanEventArgs e) {
-        if (IsSilent()) {
-            cancelled = true;
+        if (cancelled) {
             LastError("Zip cancelled by the user.");
             e.ContinueRunning = false;
         }
     }
     private void OnCompressProgress(object sender, ProgressEventArgs e) {
-        if (IsSilent()) {
-            cancelled = true;
+        if (cancelled) {
             LastError("Zip cancelled by the user.");
             e.ContinueRunning = false;
         }
     }
     private void OnExtractProgress(object sender, ProgressEventArgs e) {
-        if (IsSilent()) {
-            cancelled = true;
+        if (cancelled) {
             LastError("Zip cancelled by the user.");
             e.ContinueRunning = false;
         }

@@ -235,18 +235,20 @@ internal sealed class StorageSetupForm : System.Windows.Forms.Form
     
     private void SelectSqlCeFile()
     {
-        System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
+        using (System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog())
+        {
         
-        sfd.FileName = localFileTextBox.Text;
-        // A save dialog lets the user name a file that does not exist yet.
-        sfd.OverwritePrompt = false;
-        sfd.Filter = StringLookup.Get(-860831532);
-        sfd.DefaultExt = StringLookup.Get(-860831709);
+            sfd.FileName = localFileTextBox.Text;
+            // A save dialog lets the user name a file that does not exist yet.
+            sfd.OverwritePrompt = false;
+            sfd.Filter = StringLookup.Get(-860831532);
+            sfd.DefaultExt = StringLookup.Get(-860831709);
         
-        if (sfd.ShowDialog() != System.Windows.Forms.DialogResult.OK)
-            return;
+            if (sfd.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                return;
         
-        localFileTextBox.Text = sfd.FileName;
+            localFileTextBox.Text = sfd.FileName;
+        }
     }
     
     private void RemoteBrowseButton_Click(object sender, System.EventArgs e)
@@ -256,18 +258,20 @@ internal sealed class StorageSetupForm : System.Windows.Forms.Form
     
     private void SelectRemoteSqlCeFile()
     {
-        System.Windows.Forms.OpenFileDialog ofd = new System.Windows.Forms.OpenFileDialog();
+        using (System.Windows.Forms.OpenFileDialog ofd = new System.Windows.Forms.OpenFileDialog())
+        {
         
-        ofd.CheckFileExists = true;
-        ofd.Filter = StringLookup.Get(-860831532);
-        ofd.DefaultExt = StringLookup.Get(-860831709);
+            ofd.CheckFileExists = true;
+            ofd.Filter = StringLookup.Get(-860831532);
+            ofd.DefaultExt = StringLookup.Get(-860831709);
         
-        if (ofd.ShowDialog() != System.Windows.Forms.DialogResult.OK)
-            return;
+            if (ofd.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                return;
         
-        // The remote text box is read-only, so this dialog is the only way to fill it.
-        // CheckFileExists limits it to existing files.
-        remoteFileTextBox.Text = ofd.FileName;
+            // The remote text box is read-only, so this dialog is the only way to fill it.
+            // CheckFileExists limits it to existing files.
+            remoteFileTextBox.Text = ofd.FileName;
+        }
     }
     
     protected override void Dispose(bool disposing)

@@ -22,6 +22,8 @@ namespace System.Data.SqlServerCe
 
         public SqlCeCommand CreateCommand() { return new SqlCeCommand(Inner.CreateCommand()); }
 
+        public SqlCeTransaction BeginTransaction() { return new SqlCeTransaction(Inner.BeginTransaction()); }
+
         public void Dispose() { Inner.Dispose(); }
     }
 
@@ -45,6 +47,8 @@ namespace System.Data.SqlServerCe
 
         public SqlCeParameterCollection Parameters { get; }
 
+        public SqlCeTransaction Transaction { set { inner.Transaction = value.Inner; } }
+
         public int ExecuteNonQuery() { return inner.ExecuteNonQuery(); }
 
         public object ExecuteScalar() { return inner.ExecuteScalar(); }
@@ -66,6 +70,18 @@ namespace System.Data.SqlServerCe
         internal static string ParameterName(string name) { return CeParameter.Replace(name, "@$1"); }
     }
 
+    public sealed class SqlCeTransaction : IDisposable
+    {
+        internal readonly SqliteTransaction Inner;
+
+        internal SqlCeTransaction(SqliteTransaction transaction) { Inner = transaction; }
+
+        public void Commit() { Inner.Commit(); }
+
+        /// <summary>Rolls back what was not committed.</summary>
+        public void Dispose() { Inner.Dispose(); }
+    }
+
     public sealed class SqlCeParameterCollection
     {
         private readonly SqliteParameterCollection inner;
@@ -80,7 +96,7 @@ namespace System.Data.SqlServerCe
         public void Clear() { inner.Clear(); }
     }
 
-    public sealed class SqlCeEngine
+    public sealed class SqlCeEngine : IDisposable
     {
         public string LocalConnectionString { get; set; }
 
@@ -91,6 +107,9 @@ namespace System.Data.SqlServerCe
             if (File.Exists(file)) throw new IOException("The database file already exists: " + file);
             SqliteConnection.CreateFile(file);
         }
+
+        /// <summary>The engine holds nothing here; SQL Server Compact's releases its native parts.</summary>
+        public void Dispose() { }
 
         /// <summary>
         /// The file named by "Data Source=" in a connection string, at the path the program's own

@@ -22,6 +22,13 @@ public class BrowserTests
 
     private static void Press(Form form, Keys key) => Ui.Call(form, form is RecordBrowserForm ? "RecordBrowserForm_KeyDown" : "RecordListForm_KeyDown", form, new KeyEventArgs(key));
 
+    /// <summary>Clicks the list's toolbar button whose label begins with the action's name.</summary>
+    private static void ClickLabelled(RecordListForm list, string action)
+    {
+        foreach (ToolStripItem item in ((ToolStrip)Ui.Field(list, "toolStripMain")).Items)
+            if (item.Text != null && item.Text.StartsWith(action)) item.PerformClick();
+    }
+
     private static Guid CurrentKey(BindingSource rows) => (Guid)((DataRowView)rows.Current)[Key];
 
     [Fact]
@@ -161,14 +168,14 @@ public class BrowserTests
                     ((TextBox)Ui.Field(editor, "numPointDisc")).Text = "3";
                     Catalogs.Click(editor, "cmdSave");
                 });
-                Press(list, Keys.Enter);
+                ClickLabelled(list, "Update");
                 Assert.Equal(3m, ((DataRowView)session.avt().Current)[Discount]);
                 session.avt().Position = 1;
                 // Mono's KeyValue holds the modifiers too, so Shift+Del cannot reach the button there.
-                Catalogs.Click(list, "toolStripDelete");
+                ClickLabelled(list, "Delete");
                 Assert.Equal(1, session.avw());
                 Ui.Answer<SearchForm>(search => Catalogs.Click(search, "cancelButton"));
-                Press(list, Keys.F1);
+                ClickLabelled(list, "Insert");
                 Catalogs.Click(list, "toolStripClose");
             });
             session.Run();
@@ -232,12 +239,18 @@ public class BrowserTests
             new RecordCreator(host, record).Run();
             Assert.Equal(2L, DataHelper.ExecuteScalar("select count(*) from items", record.ase()));
             Assert.Contains("nowhere", Ui.Messages[1]);
+            RecordCreator creator = new RecordCreator(host, record);
             Ui.Answer<SearchForm>(search =>
             {
-                Assert.Equal(query, ((TextBox)Ui.Field(search, "queryTextBox")).Text);
+                TextBox text = (TextBox)Ui.Field(search, "queryTextBox");
+                Assert.Equal(query, text.Text);
+                text.Text = "delete from nowhere";
+                Ui.AnswerMessage(DialogResult.OK);
+                Catalogs.Click(search, "saveButton");
                 Catalogs.Click(search, "cancelButton");
             });
-            new RecordCreator(host, record).Run();
+            creator.Run();
+            Assert.Equal(query, creator.GetSql());
         });
     }
 

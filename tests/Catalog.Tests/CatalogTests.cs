@@ -44,6 +44,10 @@ public class CatalogTests
             rows.Sort = "pcim";
             Assert.Equal(new object[] { "Catálogo norte", false, "Catálogo sur", true }, new[] { rows[0]["friendlyname"], rows[0]["currentPCIM"], rows[1]["friendlyname"], rows[1]["currentPCIM"] });
             Assert.IsType<Guid>(rows[0][StringLookup.Get(-860822655)]);
+            lcdgv.LCGrid grid = (lcdgv.LCGrid)Ui.Field(list, "MainGrid");
+            grid.InterlockingSignal = "InterLockingSignal";
+            grid.dgwMain.DataSource = list.GetDataContext().PageBindings();
+            Assert.Equal(rows[0]["pcim"], grid.dgwMain.Rows[0].Cells[1].Value);
             Assert.True(((ToolStripButton)Ui.Field(list, "cmdSelect")).Enabled);
         });
     }

@@ -67,6 +67,13 @@ public class GridTests
             other.Focus();
             grid.Focus();
             Assert.True(grid.dgwMain.Focused);
+            int moves = 0;
+            grid.ScrollDataChanged += (s, e) => moves++;
+            grid.dgwMain.DataSource = null;
+            grid.dgwMain.DataSource = rows;
+            moves = 0;
+            rows.Position = 2;
+            Assert.Equal(1, moves);
         });
     }
 
@@ -204,6 +211,9 @@ public class GridTests
             grid.SelectAll();
             Assert.Equal(2, grid.SelectedCount);
             Assert.True(changes > 8);
+            rows.Filter = "Name = 'nobody'";
+            Key(grid, Keys.Shift | Keys.Down);
+            Assert.Equal(2, grid.SelectedCount);
         });
     }
 

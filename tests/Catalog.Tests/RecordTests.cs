@@ -192,12 +192,14 @@ public class RecordTests
         archiver.AddFile("a.txt");
         archiver.AddFile("b.txt");
         archiver.Password("clave");
+        archiver.IsSilent(true);
         Assert.True(archiver.Compress());
         ZipArchiver reader = new ZipArchiver(zip, target);
         reader.Password("otra");
         Assert.False(reader.Extract());
         Assert.StartsWith("The zip extraction failed", reader.LastError());
-        reader = new ZipArchiver(zip, target);
+        // The same archiver, silent now, extracts once the password is right.
+        reader.IsSilent(true);
         reader.Password("clave");
         Assert.True(reader.Extract());
         Assert.Equal("dos", File.ReadAllText(Path.Combine(target, "b.txt")));

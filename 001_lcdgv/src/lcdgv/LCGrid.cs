@@ -595,17 +595,19 @@ namespace lcdgv
             {
                 // A marked row gets a header tint at alpha 155 of CustomBackColorSelection, drawn
                 // with a sunken-looking border.
-                e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(155, this.CustomBackColorSelection)), e.RowBounds.Left + 3, e.RowBounds.Top + 1, dgwMain.RowHeadersWidth - 5, e.RowBounds.Height - 3);
-                e.Graphics.DrawLine(new Pen(Color.Gray), e.RowBounds.Left + 2, e.RowBounds.Top + e.RowBounds.Height - 3, e.RowBounds.Left + 2, e.RowBounds.Top);
-                e.Graphics.DrawLine(new Pen(Color.Gray), e.RowBounds.Left + 2, e.RowBounds.Top, e.RowBounds.Left + dgwMain.RowHeadersWidth - 3, e.RowBounds.Top);
-                e.Graphics.DrawLine(new Pen(Color.White), e.RowBounds.Left + 2, e.RowBounds.Top + e.RowBounds.Height - 2, e.RowBounds.Left + dgwMain.RowHeadersWidth - 2, e.RowBounds.Top + e.RowBounds.Height - 2);
-                e.Graphics.DrawLine(new Pen(Color.White), e.RowBounds.Left + dgwMain.RowHeadersWidth - 2, e.RowBounds.Top, e.RowBounds.Left + dgwMain.RowHeadersWidth - 2, e.RowBounds.Top + e.RowBounds.Height - 2);
+                using (SolidBrush tint = new SolidBrush(Color.FromArgb(155, this.CustomBackColorSelection)))
+                    e.Graphics.FillRectangle(tint, e.RowBounds.Left + 3, e.RowBounds.Top + 1, dgwMain.RowHeadersWidth - 5, e.RowBounds.Height - 3);
+                e.Graphics.DrawLine(Pens.Gray, e.RowBounds.Left + 2, e.RowBounds.Top + e.RowBounds.Height - 3, e.RowBounds.Left + 2, e.RowBounds.Top);
+                e.Graphics.DrawLine(Pens.Gray, e.RowBounds.Left + 2, e.RowBounds.Top, e.RowBounds.Left + dgwMain.RowHeadersWidth - 3, e.RowBounds.Top);
+                e.Graphics.DrawLine(Pens.White, e.RowBounds.Left + 2, e.RowBounds.Top + e.RowBounds.Height - 2, e.RowBounds.Left + dgwMain.RowHeadersWidth - 2, e.RowBounds.Top + e.RowBounds.Height - 2);
+                e.Graphics.DrawLine(Pens.White, e.RowBounds.Left + dgwMain.RowHeadersWidth - 2, e.RowBounds.Top, e.RowBounds.Left + dgwMain.RowHeadersWidth - 2, e.RowBounds.Top + e.RowBounds.Height - 2);
 
                 // Rows other than the current one also get the same tint over the data area, since
                 // the current row already has its own colors.
                 if (e.RowIndex != dgwMain.CurrentCell.RowIndex)
                 {
-                    e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(155, this.CustomBackColorSelection)), e.RowBounds.Left + dgwMain.RowHeadersWidth, e.RowBounds.Top, dgwMain.Width, e.RowBounds.Height);
+                    using (SolidBrush tint = new SolidBrush(Color.FromArgb(155, this.CustomBackColorSelection)))
+                        e.Graphics.FillRectangle(tint, e.RowBounds.Left + dgwMain.RowHeadersWidth, e.RowBounds.Top, dgwMain.Width, e.RowBounds.Height);
 
                 }
             }
@@ -743,13 +745,13 @@ namespace lcdgv
                 if (this.toolStrip1.Visible) this.CloseButton_Click();
             // KeyDown fires before the grid moves, so Shift+Up or Shift+Down toggles the row being
             // left.
-            if (this.AllowSelectRows && e.Shift == true && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up))
+            if (this.AllowSelectRows && e.Shift == true && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up) && Binding.Current != null)
             {
                 DataRowView drv = (DataRowView)Binding.Current;
                 CellSelectionChange((Guid)drv[PrimaryGUIDKeyName], drv.Row);
                 dgwMain.InvalidateRow(dgwMain.CurrentRow.Index);
             }
-            if (this.AllowSelectRows && this.AllowInsertKeyForSelectRows && e.KeyCode == Keys.Insert)
+            if (this.AllowSelectRows && this.AllowInsertKeyForSelectRows && e.KeyCode == Keys.Insert && Binding.Current != null)
             {
                 DataRowView drv = (DataRowView)Binding.Current;
                 CellSelectionChange((Guid)drv[PrimaryGUIDKeyName], drv.Row);
@@ -758,7 +760,7 @@ namespace lcdgv
                 // rows.
                 Binding.MoveNext();
             }
-            if (this.AllowSelectRows && this.AllowSpaceBarKeyForSelectRows && e.KeyCode == Keys.Space)
+            if (this.AllowSelectRows && this.AllowSpaceBarKeyForSelectRows && e.KeyCode == Keys.Space && Binding.Current != null)
             {
                 DataRowView drv = (DataRowView)Binding.Current;
                 CellSelectionChange((Guid)drv[PrimaryGUIDKeyName], drv.Row);
@@ -803,6 +805,8 @@ namespace lcdgv
                 // DataSource must be a BindingSource, because the cast throws for any other type.
                 // Each rebind starts an empty mark dictionary, so marks never carry over to new
                 // data.
+                // The earlier source's handler is detached, so a rebind raises each change once.
+                if (this.Binding != null) this.Binding.PositionChanged -= new EventHandler(this.Binding_PositionChanged);
                 this.Binding = (BindingSource)this.dgwMain.DataSource;
                 Binding.PositionChanged += new EventHandler(this.Binding_PositionChanged);
                 SelectedRow = new Dictionary<Guid, DataRow>();
