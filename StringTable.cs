@@ -1,4 +1,4 @@
-internal static partial class StringTable
+internal static class StringTable
 {
 	/// <summary>
 	/// Decoded strings are cached by integer id; 65 only presizes the dictionary, not a limit.
@@ -14,4 +14,13 @@ internal static partial class StringTable
 	private static int encodedLength;
 
 	private static byte[] encodedBuffer;
+
+	/// <summary>
+	/// Stand-in for the hidden key strings: returns the id itself as invariant decimal text and
+	/// decodes nothing.
+	/// </summary>
+	public static string DecString( int id )
+	{
+		return id.ToString( System.Globalization.CultureInfo.InvariantCulture );
+	}
 }
