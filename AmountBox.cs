@@ -16,49 +16,49 @@ internal sealed class AmountBox : TextBox
     private string fourthText;
     private decimal minimum;
 
-    public void ss(bool value)
+    public void SetSelectOnEnter(bool value)
     {
         selectOnEnter = value;
     }
 
-    public void ss(int value)
+    public void SetDecimals(int value)
     {
         decimals = value;
     }
 
-    public void ss(string value)
+    public void SetFirstText(string value)
     {
         firstText = value;
     }
 
-    public void su(string value)
+    public void SetSecondText(string value)
     {
         secondText = value;
     }
 
-    public void sv(string value)
+    public void SetThirdText(string value)
     {
         thirdText = value;
     }
 
-    public void sw(string value)
+    public void SetFourthText(string value)
     {
         fourthText = value;
     }
 
-    public void st(decimal value)
+    public void SetMinimum(decimal value)
     {
         minimum = value;
     }
 
     /// <summary>Shows the amount with the set number of decimals.</summary>
-    public void ss(decimal value)
+    public void SetAmount(decimal value)
     {
         Text = value.ToString("F" + decimals, CultureInfo.CurrentCulture);
     }
 
     /// <summary>The typed amount; text that is not a number counts as 0.</summary>
-    public decimal asz()
+    public decimal GetAmount()
     {
         decimal value;
         return decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value) ? value : 0m;

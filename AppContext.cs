@@ -32,7 +32,7 @@ internal sealed class AppContext
     {
         this.host = host;
         this.record = record;
-        userSettings = new SettingsStore(host, record.ase());
+        userSettings = new SettingsStore(host, record.GetConnection());
         grouped = host.GetSettings().GetGrouped();
     }
 
@@ -42,8 +42,8 @@ internal sealed class AppContext
         try
         {
             data = new DataSet();
-            DataTable groupTable = DataHelper.GetTable("select * from itemgroups", record.ase());
-            DataTable itemTable = DataHelper.GetTable("select * from items", record.ase());
+            DataTable groupTable = DataHelper.GetTable("select * from itemgroups", record.GetConnection());
+            DataTable itemTable = DataHelper.GetTable("select * from items", record.GetConnection());
             data.Tables.Add(groupTable);
             data.Tables.Add(itemTable);
             data.Relations.Add("groupitems", groupTable.Columns[StringLookup.Get(-860822655)], itemTable.Columns[StringLookup.Get(-860836626)], false);
@@ -151,7 +151,7 @@ internal sealed class AppContext
 
     public string GetOperatorName()
     {
-        return record.ry();
+        return record.GetOperatorName();
     }
 
     public void SetModified(bool value)
@@ -175,23 +175,23 @@ internal sealed class AppContext
     }
 
     /// <summary>Starts a browser session with nothing changed.</summary>
-    public void vv()
+    public void BeginSession()
     {
         modified = false;
     }
 
     /// <summary>Ends the session: a changed list stamps the record's last-modified time.</summary>
-    public void vw()
+    public void EndSession()
     {
         if (modified)
-            record.ru(DateTime.Now);
+            record.SetUpdated(DateTime.Now);
     }
 
     private void RecordEntry(Guid firstKey, Guid secondKey, int firstNumber, int secondNumber, Guid groupId, string code, int count, string name,
         string operatorName, DateTime date, string firstText, string secondText, string thirdText, string fourthText, decimal firstAmount, decimal secondAmount)
     {
         object[] values = { firstKey, secondKey, firstNumber, secondNumber, groupId, code, count, name, operatorName, date, firstText, secondText, thirdText, fourthText, firstAmount, secondAmount };
-        SqlCeCommand command = record.ase().CreateCommand();
+        SqlCeCommand command = record.GetConnection().CreateCommand();
         string columns = "PCId";
         string parameters = "@id";
         command.Parameters.AddWithValue("@id", Guid.NewGuid());

@@ -26,27 +26,27 @@ internal sealed class AppContext2
         this.helpFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "Help", "descargarPCIM.html");
     }
 
-    public string akk()
+    public string GetDataFolder()
     {
         return dataFolder;
     }
 
-    public string akl()
+    public string GetWorkFolder()
     {
         return workFolder;
     }
 
-    public string akn()
+    public string GetHelpFile()
     {
         return helpFile;
     }
 
-    public string akp()
+    public string GetVersion()
     {
         return Application.ProductVersion;
     }
 
-    public string akq()
+    public string GetProductName()
     {
         return Application.ProductName;
     }
@@ -54,7 +54,7 @@ internal sealed class AppContext2
     /// <summary>
     /// Makes the folder when it is missing; false, after saying why, when it can't.
     /// </summary>
-    public bool aww(string folder)
+    public bool CreateFolder(string folder)
     {
         try
         {
@@ -72,7 +72,7 @@ internal sealed class AppContext2
     /// Starts the session in the program's folder, where relative paths such as the help page
     /// resolve.
     /// </summary>
-    public void awt()
+    public void EnterProgramFolder()
     {
         Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
     }
@@ -87,19 +87,19 @@ internal sealed class AppContext2
     /// <summary>A message box; it ends the status line first, as do the other message boxes.</summary>
     public void ShowMessage(string text)
     {
-        awv();
-        MessageBox.Show(text, akq(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+        ClearStatus();
+        MessageBox.Show(text, GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     public DialogResult ShowMessage(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
     {
-        awv();
+        ClearStatus();
         return MessageBox.Show(text, caption, buttons, icon);
     }
 
     /// <summary>
     /// Modal shows a message box; otherwise the text goes to the status line, a small window
-    /// that stays up until awv().
+    /// that stays up until ClearStatus().
     /// </summary>
     public void ShowMessage(string text, bool modal)
     {
@@ -119,7 +119,7 @@ internal sealed class AppContext2
     }
 
     /// <summary>Clears the status line.</summary>
-    public void awv()
+    public void ClearStatus()
     {
         if (statusForm == null)
             return;
@@ -129,7 +129,7 @@ internal sealed class AppContext2
 
     public void ShowError(string text)
     {
-        awv();
-        MessageBox.Show(text, akq(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        ClearStatus();
+        MessageBox.Show(text, GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
 }

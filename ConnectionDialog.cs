@@ -29,7 +29,7 @@ internal sealed class ConnectionDialog : Form
         okButton.Click += OkButton_Click;
     }
 
-    public void aff(ConnectionOptions value)
+    public void SetOptions(ConnectionOptions value)
     {
         options = value;
         Text = Application.ProductName;

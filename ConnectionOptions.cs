@@ -149,10 +149,10 @@ internal sealed class ConnectionOptions
 		bool result = false;
 		ConnectionDialog dialog = new ConnectionDialog();
 		// A form shown with ShowDialog is not disposed on close, so the finally block disposes it
-		// even if aff or ShowDialog throws.
+		// even if SetOptions or ShowDialog throws.
 		try
 		{
-			dialog.aff(this);
+			dialog.SetOptions(this);
 			bool flag = dialog.ShowDialog() == DialogResult.OK;
 			if (flag)
 			{

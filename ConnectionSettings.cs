@@ -138,10 +138,10 @@ internal sealed class ConnectionSettings
     public string BuildFilePath()
     {
         string ret = default;
-        // With akk() returning C:\Data and base name Cat1, this gives C:\Data/Cat1.ICLVer. The
-        // separator is joined as written.
+        // With GetDataFolder() returning C:\Data and base name Cat1, this gives C:\Data/Cat1.ICLVer.
+        // The separator is joined as written.
         string pcimCompleto = "{0}/{1}.{2}";
-        ret = string.Format(pcimCompleto, this.GetHost().akk(), this.GetBaseName(), ConnectionSettings.GetFileExtension());
+        ret = string.Format(pcimCompleto, this.GetHost().GetDataFolder(), this.GetBaseName(), ConnectionSettings.GetFileExtension());
         return ret;
     }
 
@@ -172,13 +172,13 @@ internal sealed class ConnectionSettings
         var pcimProfile = new XmlSettingsStore(this.BuildFilePath(), true);
         // Missing keys fall back to an empty name and description, the current local time and
         // false.
-        this.SetDisplayName(pcimProfile.ajx(this.GetRootElementName(), "friendlyname", string.Empty));
-        this.SetDescription(pcimProfile.ajx(this.GetRootElementName(), "description", string.Empty));
+        this.SetDisplayName(pcimProfile.GetValue(this.GetRootElementName(), "friendlyname", string.Empty));
+        this.SetDescription(pcimProfile.GetValue(this.GetRootElementName(), "description", string.Empty));
         // The date is read with XmlConvert in Local mode, the same mode SaveToXml writes with. A
         // stored value XmlConvert cannot parse throws FormatException.
-        this.SetLastModified(XmlConvert.ToDateTime(pcimProfile.ajx(this.GetRootElementName(), "datemodified", XmlConvert.ToString(DateTime.Now, XmlDateTimeSerializationMode.Local)), XmlDateTimeSerializationMode.Local));
+        this.SetLastModified(XmlConvert.ToDateTime(pcimProfile.GetValue(this.GetRootElementName(), "datemodified", XmlConvert.ToString(DateTime.Now, XmlDateTimeSerializationMode.Local)), XmlDateTimeSerializationMode.Local));
         // The currentPCIM key is held in IsLocked.
-        this.SetIsLocked(pcimProfile.ajx(this.GetRootElementName(), "currentPCIM", false));
+        this.SetIsLocked(pcimProfile.GetValue(this.GetRootElementName(), "currentPCIM", false));
         // Returns true whenever no exception is thrown.
         return true;
     }
@@ -195,12 +195,12 @@ internal sealed class ConnectionSettings
         if (!this.ValidateSettings())
             return ret;
         var pcimProfile = new XmlSettingsStore(this.BuildFilePath(), true);
-        pcimProfile.ajx(this.GetRootElementName(), "friendlyname", this.GetDisplayName(), false);
-        pcimProfile.ajx(this.GetRootElementName(), "description", this.GetDescription(), false);
-        pcimProfile.ajx(this.GetRootElementName(), "currentPCIM", this.GetIsLocked(), false);
-        pcimProfile.ajx(this.GetRootElementName(), "datemodified", XmlConvert.ToString(this.GetLastModified(), XmlDateTimeSerializationMode.Local), false);
-        // awo runs only after all four keys have been set.
-        pcimProfile.awo();
+        pcimProfile.SetValue(this.GetRootElementName(), "friendlyname", this.GetDisplayName(), false);
+        pcimProfile.SetValue(this.GetRootElementName(), "description", this.GetDescription(), false);
+        pcimProfile.SetValue(this.GetRootElementName(), "currentPCIM", this.GetIsLocked(), false);
+        pcimProfile.SetValue(this.GetRootElementName(), "datemodified", XmlConvert.ToString(this.GetLastModified(), XmlDateTimeSerializationMode.Local), false);
+        // Save runs only after all four keys have been set.
+        pcimProfile.Save();
         ret = true;
         return ret;
     }
@@ -260,12 +260,12 @@ internal sealed class ConnectionSettings
     private bool ShowSettingsDialog()
     {
         bool ret = default;
-        // The dialog is disposed in finally, so it is released even if fr or ShowDialog throws.
+        // The dialog is disposed in finally, so it is released even if SetProfile or ShowDialog throws.
         var lcModal = new SettingsDialog();
         try
         {
             // Variables
-            lcModal.fr(this);
+            lcModal.SetProfile(this);
             // visto bueno del usuario
             if (lcModal.ShowDialog() == DialogResult.OK)
             {

@@ -72,12 +72,12 @@ internal static class DataHelper
     }
 
     /// <summary>The empty date: a date field that was never set.</summary>
-    public static DateTime mt()
+    public static DateTime GetEmptyDate()
     {
         return DateTime.MinValue;
     }
 
-    public static string mt(DateTime value)
+    public static string FormatDate(DateTime value)
     {
         return value.ToString("g", CultureInfo.CurrentCulture);
     }
@@ -86,7 +86,7 @@ internal static class DataHelper
     /// A catalog name not yet used in the folder (Catalogo1, Catalogo2 ...), or false with the
     /// reason.
     /// </summary>
-    public static bool mt(string folder, out string name, out string error)
+    public static bool GetNewCatalogName(string folder, out string name, out string error)
     {
         name = string.Empty;
         error = string.Empty;
@@ -106,7 +106,7 @@ internal static class DataHelper
     /// Runs the script held in the command's text on the command's connection, one statement at
     /// a time, as SQL Server Compact takes them.
     /// </summary>
-    public static void mt(SqlCeCommand command)
+    public static void ExecuteScript(SqlCeCommand command)
     {
         foreach (string statement in command.CommandText.Split(';'))
         {

@@ -74,9 +74,9 @@ internal sealed class DatabaseBuilder
         ret = false;
         string defaultPCIM = string.Empty;
         string aki = string.Empty;
-        // DataHelper.mt gives either the new base name, which is kept as the database path, or an
+        // DataHelper.GetNewCatalogName gives either the new base name, which is kept as the database path, or an
         // error text that becomes the error message.
-        if (!DataHelper.mt(this.GetHost().akk(), out defaultPCIM, out aki))
+        if (!DataHelper.GetNewCatalogName(this.GetHost().GetDataFolder(), out defaultPCIM, out aki))
         {
             this.SetErrorMessage(aki);
             return ret;
@@ -95,12 +95,12 @@ internal sealed class DatabaseBuilder
         }
 
         ;
-        // awv runs on both the success and the failure path below, so it always follows this akj
-        // call unless an exception escapes.
+        // ClearStatus runs on both the success and the failure path below, so it always follows
+        // this ShowMessage call unless an exception escapes.
         this.GetHost().ShowMessage("nombrePCIMActivo", false);
         if (!this.CreateDatabase())
         {
-            this.GetHost().awv();
+            this.GetHost().ClearStatus();
             // File.Delete does nothing if the file is absent, but throws if its folder does not
             // exist.
             File.Delete(lcDownload.BuildFilePath());
@@ -108,7 +108,7 @@ internal sealed class DatabaseBuilder
         }
 
         ;
-        this.GetHost().awv();
+        this.GetHost().ClearStatus();
         ret = true;
         return ret;
     }
@@ -118,8 +118,8 @@ internal sealed class DatabaseBuilder
         bool ret = default;
         ret = false;
         bool Continue = default;
-        // With akk() returning C:\Data and base name Cat1, this gives C:\Data\Cat1.sdf.
-        string lcDataSource = string.Format(@"{0}\{1}.sdf", this.GetHost().akk(), this.GetDatabasePath());
+        // With GetDataFolder() returning C:\Data and base name Cat1, this gives C:\Data\Cat1.sdf.
+        string lcDataSource = string.Format(@"{0}\{1}.sdf", this.GetHost().GetDataFolder(), this.GetDatabasePath());
         SqlCeConnection lcConnection;
         string lcConnectionString;
         SqlCeEngine lcEngine;
@@ -175,9 +175,9 @@ internal sealed class DatabaseBuilder
         try
         {
             lcCommand = lcConnection.CreateCommand();
-            // The schema script comes from SchemaScripts.awd and runs on the open connection.
-            lcCommand.CommandText = SchemaScripts.awd();
-            DataHelper.mt(lcCommand);
+            // The schema script comes from SchemaScripts.GetCatalogSchema and runs on the open connection.
+            lcCommand.CommandText = SchemaScripts.GetCatalogSchema();
+            DataHelper.ExecuteScript(lcCommand);
         }
         catch (Exception ex)
         {

@@ -19,7 +19,7 @@ internal sealed class EntryValidator
     /// <summary>True when the catalog holds the item; its group is then kept for GetGroupId.</summary>
     public bool CheckKey(Guid key)
     {
-        SqlCeCommand command = record.ase().CreateCommand();
+        SqlCeCommand command = record.GetConnection().CreateCommand();
         command.CommandText = "select [" + StringLookup.Get(-860836626) + "] from items where [" + StringLookup.Get(-860822655) + "] = @key";
         command.Parameters.AddWithValue("@key", key);
         object group = command.ExecuteScalar();
@@ -35,7 +35,7 @@ internal sealed class EntryValidator
     /// <summary>Asks the user to confirm the entry.</summary>
     public bool Confirm()
     {
-        return host.ShowMessage("¿Registrar el elemento seleccionado?", host.akq(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        return host.ShowMessage("¿Registrar el elemento seleccionado?", host.GetProductName(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
     }
 
     public Guid GetGroupId()

@@ -19,11 +19,11 @@ internal sealed class GridLayoutStore
     }
 
     /// <summary>Reads the settings file; false, after saying why, when it can't be read.</summary>
-    public bool ave()
+    public bool Load()
     {
         try
         {
-            store = new XmlSettingsStore(Path.Combine(host.akk(), "settings.xml"), true);
+            store = new XmlSettingsStore(Path.Combine(host.GetDataFolder(), "settings.xml"), true);
             return true;
         }
         catch (Exception ex)
@@ -35,14 +35,14 @@ internal sealed class GridLayoutStore
 
     public void Save()
     {
-        Store().awo();
+        Store().Save();
     }
 
     /// <summary>
     /// Asks for the catalog server's address, showing the one in use; true when a new one was
     /// saved.
     /// </summary>
-    public bool avd()
+    public bool EditServerAddress()
     {
         ConnectionOptions options = new ConnectionOptions(host, "Dirección del servidor de catálogos:");
         options.SetPath(Get("server", "http://www.catalog-server.example"));
@@ -54,24 +54,24 @@ internal sealed class GridLayoutStore
     }
 
     /// <summary>Whether Lock stamps the record's creation time.</summary>
-    public bool auz()
+    public bool GetStampOnLock()
     {
-        return Store().ajx(Section, "stampOnLock", true);
+        return Store().GetValue(Section, "stampOnLock", true);
     }
 
     /// <summary>The highest point discount the sale editor accepts.</summary>
-    public decimal aur()
+    public decimal GetMaxPointDiscount()
     {
         return decimal.Parse(Get("maxPointDiscount", "10"), CultureInfo.InvariantCulture);
     }
 
     /// <summary>The list's column layout.</summary>
-    public string aeh()
+    public string GetListLayout()
     {
         return Get("listLayout", string.Empty);
     }
 
-    public void aeh(string layout)
+    public void SetListLayout(string layout)
     {
         Set("listLayout", layout);
     }
@@ -88,7 +88,7 @@ internal sealed class GridLayoutStore
 
     public bool GetHighlightMarked()
     {
-        return Store().ajx(Section, "highlightMarked", true);
+        return Store().GetValue(Section, "highlightMarked", true);
     }
 
     public string GetColumnLayout()
@@ -133,28 +133,28 @@ internal sealed class GridLayoutStore
 
     public bool GetGrouped()
     {
-        return Store().ajx(Section, "grouped", true);
+        return Store().GetValue(Section, "grouped", true);
     }
 
     public void SetGrouped(bool grouped)
     {
-        Store().ajx(Section, "grouped", grouped, false);
+        Store().SetValue(Section, "grouped", grouped, false);
     }
 
     private XmlSettingsStore Store()
     {
         if (store == null)
-            ave();
+            Load();
         return store;
     }
 
     private string Get(string key, string defaultValue)
     {
-        return Store().ajx(Section, key, defaultValue);
+        return Store().GetValue(Section, key, defaultValue);
     }
 
     private void Set(string key, string value)
     {
-        Store().ajx(Section, key, value, false);
+        Store().SetValue(Section, key, value, false);
     }
 }

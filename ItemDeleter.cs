@@ -13,11 +13,11 @@ internal sealed class ItemDeleter
     }
 
     /// <summary>True when the list was emptied; otherwise says why.</summary>
-    public bool avk()
+    public bool DeleteEntries()
     {
         try
         {
-            DataHelper.ExecuteScalar("delete from entries", record.ase());
+            DataHelper.ExecuteScalar("delete from entries", record.GetConnection());
             return true;
         }
         catch (Exception ex)

@@ -15,27 +15,27 @@ internal sealed class ListSession
         this.record = record;
     }
 
-    public AppContext2 aga()
+    public AppContext2 GetHost()
     {
         return host;
     }
 
     /// <summary>A read-only list hides edit, delete and insert.</summary>
-    public void aga(bool value)
+    public void SetReadOnly(bool value)
     {
         readOnly = value;
     }
 
-    public bool avv()
+    public bool IsReadOnly()
     {
         return readOnly;
     }
 
-    public BindingSource avt()
+    public BindingSource GetEntries()
     {
         if (entries == null)
         {
-            DataTable table = DataHelper.GetTable("select * from entries", record.ase());
+            DataTable table = DataHelper.GetTable("select * from entries", record.GetConnection());
             // A deleted entry is already gone from the database, so the list lets go of it at once.
             table.RowDeleted += (sender, e) => e.Row.AcceptChanges();
             entries = new BindingSource(table, null);
@@ -43,14 +43,14 @@ internal sealed class ListSession
         return entries;
     }
 
-    public RowDuplicator avu()
+    public RowDuplicator GetRecord()
     {
         return record;
     }
 
-    public int avw()
+    public int GetEntryCount()
     {
-        return avt().Count;
+        return GetEntries().Count;
     }
 
     public void Run()

@@ -44,24 +44,24 @@ internal sealed class MainForm : Form
 	}
 
 	/// <summary>
-	/// Returns true only when both aww checks and aws().ave() succeed; each later check runs only
-	/// if the earlier one passed.
+	/// Returns true only when both CreateFolder checks and GetSettings().Load() succeed; each
+	/// later check runs only if the earlier one passed.
 	/// </summary>
 	private bool InitializeSession()
 	{
 		bool result = false;
-		this.GetSession().awt();
+		this.GetSession().EnterProgramFolder();
 		this.GetSession().ShowMessage(StringLookup.Get(-860846272), false);
 		// Overrides the caption set in InitializeComponent with the value from the session.
-		this.Text = this.GetSession().akq();
-		this.versionLabel.Text = string.Format(StringLookup.Get(-860846437), this.GetSession().akp());
-		bool flag = this.GetSession().aww(this.GetSession().akl());
+		this.Text = this.GetSession().GetProductName();
+		this.versionLabel.Text = string.Format(StringLookup.Get(-860846437), this.GetSession().GetVersion());
+		bool flag = this.GetSession().CreateFolder(this.GetSession().GetWorkFolder());
 		if (flag)
 		{
-			bool flag2 = this.GetSession().aww(this.GetSession().akk());
+			bool flag2 = this.GetSession().CreateFolder(this.GetSession().GetDataFolder());
 			if (flag2)
 			{
-				bool flag3 = this.GetSession().GetSettings().ave();
+				bool flag3 = this.GetSession().GetSettings().Load();
 				if (flag3)
 				{
 					result = true;
@@ -82,7 +82,7 @@ internal sealed class MainForm : Form
 		this.GetSession().ShowMessage(StringLookup.Get(-860846453), false);
 		PageManager pageManager = new PageManager(this.GetSession());
 		pageManager.ShowEditor(this.contentPanel);
-		this.GetSession().awv();
+		this.GetSession().ClearStatus();
 	}
 
 	private void MainForm_Shown(object sender, EventArgs e)
@@ -122,7 +122,7 @@ internal sealed class MainForm : Form
 
 	private void EditConnection()
 	{
-		bool connected = this.GetSession().GetSettings().avd();
+		bool connected = this.GetSession().GetSettings().EditServerAddress();
 	}
 
 	private void HelpButton_Click(object sender, EventArgs e)
@@ -132,7 +132,7 @@ internal sealed class MainForm : Form
 
 	private void ShowHelp()
 	{
-		Help.ShowHelp(this, this.GetSession().akn(), StringLookup.Get(-860846354));
+		Help.ShowHelp(this, this.GetSession().GetHelpFile(), StringLookup.Get(-860846354));
 	}
 
 	protected override void Dispose(bool disposing)

@@ -130,7 +130,7 @@ internal sealed class MainForm2 : Form
         // PerformClick, which does nothing while the button is disabled.
         string lcPCIM = ((DataRowView)this.GetDataContext().PageBindings().Current).Row["pcim"].ToString();
         var lcPCIM_Select = new RowDuplicator(this.GetDataContext().Settings(), lcPCIM);
-        lcPCIM_Select.ass();
+        lcPCIM_Select.EditRecord();
         this.GetDataContext().Settings().GetSettings().Save();
         // LoadPages runs last and gets the chosen catalog name, after RowDuplicator and the
         // settings calls.
@@ -194,7 +194,7 @@ internal sealed class MainForm2 : Form
         lcEdit.SetSourceDisplay(lcFriendlyName);
         // The editor is opened in Edit mode, but pages are reloaded only if the dialog returns
         // true and the editor then reports New mode. GetSourceName supplies the name to load.
-        if (lcEdit.aqj() && lcEdit.GetMode() == RecordMode.New)
+        if (lcEdit.ShowSetup() && lcEdit.GetMode() == RecordMode.New)
         {
             this.GetDataContext().LoadPages(lcEdit.GetSourceName());
             this.altaBajaDeBotoneshabilitada();

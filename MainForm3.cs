@@ -96,32 +96,32 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 	}
 
 	public void LoadFields() {
-		nameTextBox.Text = GetCurrentRecord().rx();
-		addressTextBox.Text = GetCurrentRecord().rz();
-		historyTextBox.Text = GetCurrentRecord().aso();
+		nameTextBox.Text = GetCurrentRecord().GetName();
+		addressTextBox.Text = GetCurrentRecord().GetAddress();
+		historyTextBox.Text = GetCurrentRecord().GetHistory();
 		RefreshReadOnlyFields();
 	}
 
 	public bool SaveFields() {
-		GetCurrentRecord().rx(nameTextBox.Text);
-		GetCurrentRecord().rz(addressTextBox.Text);
-		GetCurrentRecord().aso(historyTextBox.Text);
+		GetCurrentRecord().SetName(nameTextBox.Text);
+		GetCurrentRecord().SetAddress(addressTextBox.Text);
+		GetCurrentRecord().SetHistory(historyTextBox.Text);
 		return true;
 	}
 
 	private void RefreshReadOnlyFields() {
-		// A date equal to DataHelper.mt() shows as an empty box instead of a formatted value. The
-		// same rule applies to the next three date fields.
-		receivedDateTextBox.Text = GetCurrentRecord().ask() == DataHelper.mt() ? string.Empty : DataHelper.mt(GetCurrentRecord().ask());
-		imeiTextBox.Text = GetCurrentRecord().rv();
-		creatorTextBox.Text = GetCurrentRecord().asg() == DataHelper.mt() ? string.Empty : DataHelper.mt(GetCurrentRecord().asg());
-		createdTimeTextBox.Text = GetCurrentRecord().rw() == DataHelper.mt() ? string.Empty : DataHelper.mt(GetCurrentRecord().rw());
-		updatedTimeTextBox.Text = GetCurrentRecord().asq() == DataHelper.mt() ? string.Empty : DataHelper.mt(GetCurrentRecord().asq());
-		messageCountTextBox.Text = GetCurrentRecord().asn().ToString();
+		// A date equal to DataHelper.GetEmptyDate() shows as an empty box instead of a formatted
+		// value. The same rule applies to the next three date fields.
+		receivedDateTextBox.Text = GetCurrentRecord().GetReceived() == DataHelper.GetEmptyDate() ? string.Empty : DataHelper.FormatDate(GetCurrentRecord().GetReceived());
+		imeiTextBox.Text = GetCurrentRecord().GetSerial();
+		creatorTextBox.Text = GetCurrentRecord().GetCreator() == DataHelper.GetEmptyDate() ? string.Empty : DataHelper.FormatDate(GetCurrentRecord().GetCreator());
+		createdTimeTextBox.Text = GetCurrentRecord().GetCreated() == DataHelper.GetEmptyDate() ? string.Empty : DataHelper.FormatDate(GetCurrentRecord().GetCreated());
+		updatedTimeTextBox.Text = GetCurrentRecord().GetUpdated() == DataHelper.GetEmptyDate() ? string.Empty : DataHelper.FormatDate(GetCurrentRecord().GetUpdated());
+		messageCountTextBox.Text = GetCurrentRecord().GetEntryCount().ToString();
 		// The badge label and its frame follow the same flag, so they are always shown or hidden
 		// together.
-		newBadgeLabel.Visible = GetCurrentRecord().ash();
-		newBadgeFrame.Visible = GetCurrentRecord().ash();
+		newBadgeLabel.Visible = GetCurrentRecord().GetIsNew();
+		newBadgeFrame.Visible = GetCurrentRecord().GetIsNew();
 	}
 
 	private void MainForm3_Load(object sender, System.EventArgs e) {
@@ -162,14 +162,14 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 	}
 
 	private void LockPhone() {
-		// A record whose asf() is Guid.Empty cannot be locked. It gets a message and nothing else.
-		if (GetCurrentRecord().asf() == System.Guid.Empty) {
-			GetCurrentRecord().ru().ShowMessage(StringLookup.Get(-860824028));
+		// A record whose GetId() is Guid.Empty cannot be locked. It gets a message and nothing else.
+		if (GetCurrentRecord().GetId() == System.Guid.Empty) {
+			GetCurrentRecord().GetHost().ShowMessage(StringLookup.Get(-860824028));
 			return;
 		}
-		// When ash() is set, the user is offered the message view instead of a lock.
-		if (GetCurrentRecord().ash()) {
-			if (GetCurrentRecord().ru().ShowMessage(string.Format(StringLookup.Get(-860824295), System.Environment.NewLine + System.Environment.NewLine), string.Empty, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
+		// When GetIsNew() is set, the user is offered the message view instead of a lock.
+		if (GetCurrentRecord().GetIsNew()) {
+			if (GetCurrentRecord().GetHost().ShowMessage(string.Format(StringLookup.Get(-860824295), System.Environment.NewLine + System.Environment.NewLine), string.Empty, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
 				ShowMessages();
 			}
 			return;
@@ -177,16 +177,16 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		// Edits are saved first so Publisher works on the current field values.
 		SaveFields();
 		Cursor = System.Windows.Forms.Cursors.WaitCursor;
-		Publisher doc = new Publisher(GetCurrentRecord().ru(), GetCurrentRecord());
-		GetCurrentRecord().ru().ShowMessage(StringLookup.Get(-860824525), false);
-		doc.anx(new AppContext(GetCurrentRecord().ru(), GetCurrentRecord()));
-		doc.axx().vv();
-		if (GetCurrentRecord().ru().GetSettings().auz()) {
-			GetCurrentRecord().ast();
+		Publisher doc = new Publisher(GetCurrentRecord().GetHost(), GetCurrentRecord());
+		GetCurrentRecord().GetHost().ShowMessage(StringLookup.Get(-860824525), false);
+		doc.SetContext(new AppContext(GetCurrentRecord().GetHost(), GetCurrentRecord()));
+		doc.GetContext().BeginSession();
+		if (GetCurrentRecord().GetHost().GetSettings().GetStampOnLock()) {
+			GetCurrentRecord().StampCreated();
 		}
-		GetCurrentRecord().ru().awv();
-		doc.ayb();
-		doc.axx().vw();
+		GetCurrentRecord().GetHost().ClearStatus();
+		doc.ShowBrowser();
+		doc.GetContext().EndSession();
 		Cursor = System.Windows.Forms.Cursors.Default;
 		LoadFields();
 		try {
@@ -194,10 +194,10 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 			historyTextBox.SelectionLength = 0;
 		} catch {
 		}
-		// Screen values are saved before asr() and reloaded after it, so the form shows the record
+		// Screen values are saved before Save() and reloaded after it, so the form shows the record
 		// as it stands after that call.
 		SaveFields();
-		GetCurrentRecord().asr();
+		GetCurrentRecord().Save();
 		LoadFields();
 	}
 
@@ -206,17 +206,17 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 	}
 
 	private void EditName() {
-		if (GetCurrentRecord().ash()) {
-			GetCurrentRecord().ru().ShowMessage(StringLookup.Get(-860824692));
+		if (GetCurrentRecord().GetIsNew()) {
+			GetCurrentRecord().GetHost().ShowMessage(StringLookup.Get(-860824692));
 			return;
 		}
 		// Edits are saved before the dialog opens. After a confirmation they are saved again and
-		// asr() runs. The fields are reloaded in both cases.
+		// Save() runs. The fields are reloaded in both cases.
 		SaveFields();
-		SqlCeImporter doc = new SqlCeImporter(GetCurrentRecord().ru(), GetCurrentRecord());
+		SqlCeImporter doc = new SqlCeImporter(GetCurrentRecord().GetHost(), GetCurrentRecord());
 		if (doc.ShowConfirmation()) {
 			SaveFields();
-			GetCurrentRecord().asr();
+			GetCurrentRecord().Save();
 		}
 		LoadFields();
 	}
@@ -227,21 +227,21 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 
 	private void UnlockPhone() {
 		// Unlock is refused while the message count is zero.
-		if (GetCurrentRecord().asn() == 0L) {
-			GetCurrentRecord().ru().ShowMessage(StringLookup.Get(-860824897));
+		if (GetCurrentRecord().GetEntryCount() == 0L) {
+			GetCurrentRecord().GetHost().ShowMessage(StringLookup.Get(-860824897));
 			return;
 		}
-		if (GetCurrentRecord().ash()) {
-			// When ash() is set, any answer other than Yes cancels the unlock.
-			if (GetCurrentRecord().ru().ShowMessage(StringLookup.Get(-860825024), string.Empty, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes) {
+		if (GetCurrentRecord().GetIsNew()) {
+			// When GetIsNew() is set, any answer other than Yes cancels the unlock.
+			if (GetCurrentRecord().GetHost().ShowMessage(StringLookup.Get(-860825024), string.Empty, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes) {
 				return;
 			}
 		}
 		SaveFields();
-		ItemDeleter doc = new ItemDeleter(GetCurrentRecord().ru(), GetCurrentRecord());
-		if (doc.avk()) {
+		ItemDeleter doc = new ItemDeleter(GetCurrentRecord().GetHost(), GetCurrentRecord());
+		if (doc.DeleteEntries()) {
 			SaveFields();
-			GetCurrentRecord().asr();
+			GetCurrentRecord().Save();
 		}
 		LoadFields();
 	}
@@ -252,12 +252,12 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 
 	private void ShowMessages() {
 		SaveFields();
-		ListSession doc = new ListSession(GetCurrentRecord().ru(), GetCurrentRecord());
-		// The ash() flag is passed in before the session runs. asr() runs whatever the session's
+		ListSession doc = new ListSession(GetCurrentRecord().GetHost(), GetCurrentRecord());
+		// The GetIsNew() flag is passed in before the session runs. Save() runs whatever the session's
 		// outcome.
-		doc.aga(GetCurrentRecord().ash());
+		doc.SetReadOnly(GetCurrentRecord().GetIsNew());
 		doc.Run();
-		GetCurrentRecord().asr();
+		GetCurrentRecord().Save();
 		LoadFields();
 	}
 
@@ -266,7 +266,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 	}
 
 	private void ClearNewFlag() {
-		ConnectionOptions doc = new ConnectionOptions(GetCurrentRecord().ru(), StringLookup.Get(-860825313));
+		ConnectionOptions doc = new ConnectionOptions(GetCurrentRecord().GetHost(), StringLookup.Get(-860825313));
 		doc.SetReadOnly(true);
 		// The flag is cleared only if the dialog is confirmed, the title matches, and the user
 		// then answers Yes.
@@ -274,10 +274,10 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 			return;
 		}
 		if (doc.GetTitle() == StringLookup.Get(-860825331)) {
-			if (GetCurrentRecord().ru().ShowMessage(StringLookup.Get(-860825288), string.Empty, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
-				GetCurrentRecord().ru(false);
-				GetCurrentRecord().rx(DataHelper.mt());
-				GetCurrentRecord().asr();
+			if (GetCurrentRecord().GetHost().ShowMessage(StringLookup.Get(-860825288), string.Empty, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
+				GetCurrentRecord().SetIsNew(false);
+				GetCurrentRecord().SetReceived(DataHelper.GetEmptyDate());
+				GetCurrentRecord().Save();
 				// Only the read-only fields are refreshed, so text typed into the editable boxes
 				// is kept.
 				RefreshReadOnlyFields();
@@ -290,7 +290,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 	}
 
 	private void ShowHelpTopic() {
-		System.Windows.Forms.Help.ShowHelp(this, GetCurrentRecord().ru().akn(), StringLookup.Get(-860825409));
+		System.Windows.Forms.Help.ShowHelp(this, GetCurrentRecord().GetHost().GetHelpFile(), StringLookup.Get(-860825409));
 	}
 
 	protected override void Dispose(bool disposing) {

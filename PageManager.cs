@@ -72,7 +72,7 @@ internal sealed class PageManager
         try
         {
             string name = ((DataRowView)PageBindings().Current).Row["pcim"].ToString();
-            File.Delete(Path.Combine(host.akk(), name + ".sdf"));
+            File.Delete(Path.Combine(host.GetDataFolder(), name + ".sdf"));
             File.Delete(new ConnectionSettings(host, name).BuildFilePath());
             pages.DataSource = ReadPages();
             return true;
@@ -93,7 +93,7 @@ internal sealed class PageManager
         table.Columns.Add("datemodified", typeof(DateTime));
         table.Columns.Add("description", typeof(string));
         table.Columns.Add("currentPCIM", typeof(bool));
-        foreach (string file in Directory.GetFiles(host.akk(), "*." + ConnectionSettings.GetFileExtension()))
+        foreach (string file in Directory.GetFiles(host.GetDataFolder(), "*." + ConnectionSettings.GetFileExtension()))
         {
             ConnectionSettings profile = new ConnectionSettings(host, Path.GetFileNameWithoutExtension(file));
             profile.LoadFromXml();

@@ -5,22 +5,22 @@ internal sealed class Publisher
 {
     private AppContext context;
 
-    /// <summary>The host and record reach the browser through the context that anx() gives.</summary>
+    /// <summary>The host and record reach the browser through the context that SetContext() gives.</summary>
     public Publisher(AppContext2 host, RowDuplicator record)
     {
     }
 
-    public void anx(AppContext value)
+    public void SetContext(AppContext value)
     {
         context = value;
     }
 
-    public AppContext axx()
+    public AppContext GetContext()
     {
         return context;
     }
 
-    public void ayb()
+    public void ShowBrowser()
     {
         using (RecordBrowserForm form = new RecordBrowserForm())
         {

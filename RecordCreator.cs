@@ -17,7 +17,7 @@ internal sealed class RecordCreator
     {
         this.host = host;
         this.record = record;
-        userSettings = new SettingsStore(host, record.ase());
+        userSettings = new SettingsStore(host, record.GetConnection());
         sql = userSettings.GetSetting(Environment.UserName, "createQuery", string.Empty);
     }
 
@@ -85,7 +85,7 @@ internal sealed class RecordCreator
 
     private SqlCeCommand Command()
     {
-        SqlCeCommand command = record.ase().CreateCommand();
+        SqlCeCommand command = record.GetConnection().CreateCommand();
         command.CommandText = sql;
         return command;
     }

@@ -22,7 +22,7 @@ internal sealed class RecordEditor
     }
 
     /// <summary>Shows the entry in the sale editor and saves its point discount on OK.</summary>
-    public bool apt(Guid id)
+    public bool Edit(Guid id)
     {
         entry = DataHelper.GetTable(Command("select * from entries where PCId = @id", id)).Rows[0];
         pointDiscount = Amount(-860820146);
@@ -38,8 +38,8 @@ internal sealed class RecordEditor
         return true;
     }
 
-    /// <summary>Deletes the entry; false, with the reason in fc(), when it can't.</summary>
-    public bool apy(Guid id)
+    /// <summary>Deletes the entry; false, with the reason in GetError(), when it can't.</summary>
+    public bool Delete(Guid id)
     {
         try
         {
@@ -53,92 +53,92 @@ internal sealed class RecordEditor
         }
     }
 
-    public string fc()
+    public string GetError()
     {
         return error;
     }
 
-    public AppContext2 ev()
+    public AppContext2 GetHost()
     {
         return host;
     }
 
-    public void ev(decimal value)
+    public void SetPointDiscount(decimal value)
     {
         pointDiscount = value;
     }
 
     /// <summary>The point discount.</summary>
-    public decimal app()
+    public decimal GetPointDiscount()
     {
         return pointDiscount;
     }
 
     /// <summary>The highest point discount allowed.</summary>
-    public decimal apz()
+    public decimal GetMaxPointDiscount()
     {
-        return host.GetSettings().aur();
+        return host.GetSettings().GetMaxPointDiscount();
     }
 
-    public string aqa()
+    public string GetMaxDiscountPercent()
     {
-        return apz().ToString("0.##");
+        return GetMaxPointDiscount().ToString("0.##");
     }
 
-    public string apv()
+    public string GetUpc()
     {
         return Text(-860820100);
     }
 
-    public string ey()
+    public string GetDmrPoints()
     {
         return Text(-860820346);
     }
 
-    public string fa()
+    public string GetZPoints()
     {
         return Text(-860820300);
     }
 
-    public string ez()
+    public string GetYPoints()
     {
         return Text(-860820306);
     }
 
-    public string fb()
+    public string GetAvgPurchase()
     {
         return Text(-860820260);
     }
 
-    public int apo()
+    public int GetLastTicket()
     {
         return entry.IsNull(StringLookup.Get(-860820109)) ? 0 : (int)entry[StringLookup.Get(-860820109)];
     }
 
-    public decimal apw()
+    public decimal GetTarm()
     {
         return Amount(-860820269);
     }
 
-    public decimal aqb()
+    public decimal GetYarm()
     {
         return Amount(-860820228);
     }
 
-    public string apq()
+    public string GetLastSource()
     {
         return Text(-860820125);
     }
 
     /// <summary>The operator who recorded the entry.</summary>
-    public string apr()
+    public string GetOperatorName()
     {
         return Text(-860826071);
     }
 
     private SqlCeCommand Command(string sql, Guid id)
     {
-        SqlCeCommand command = record.ase().CreateCommand();
+        SqlCeCommand command = record.GetConnection().CreateCommand();
         command.CommandText = sql;
         command.Parameters.AddWithValue("@id", id);
         return command;

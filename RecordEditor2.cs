@@ -85,7 +85,7 @@ internal sealed class RecordEditor2
     }
 
     /// <summary>Shows StorageSetupForm; true when it closes with OK.</summary>
-    public bool aqj()
+    public bool ShowSetup()
     {
         using (StorageSetupForm form = new StorageSetupForm())
         {
@@ -112,8 +112,8 @@ internal sealed class RecordEditor2
             {
                 connection.Open();
                 SqlCeCommand command = connection.CreateCommand();
-                command.CommandText = SchemaScripts.awd();
-                DataHelper.mt(command);
+                command.CommandText = SchemaScripts.GetCatalogSchema();
+                DataHelper.ExecuteScript(command);
             }
             return true;
         }

@@ -30,13 +30,13 @@ internal sealed partial class RecordListForm : Form
 
     public void ConfigureGrid()
     {
-        // When avv() is true, the edit, delete and insert buttons and their separators are hidden.
-        toolStripEdit.Visible = !Session().avv();
-        toolStripDelete.Visible = !Session().avv();
-        toolStripInsert.Visible = !Session().avv();
-        toolStripSeparatorEdit.Visible = !Session().avv();
-        toolStripSeparatorDelete.Visible = !Session().avv();
-        toolStripSeparatorInsert.Visible = !Session().avv();
+        // When IsReadOnly() is true, the edit, delete and insert buttons and their separators are hidden.
+        toolStripEdit.Visible = !Session().IsReadOnly();
+        toolStripDelete.Visible = !Session().IsReadOnly();
+        toolStripInsert.Visible = !Session().IsReadOnly();
+        toolStripSeparatorEdit.Visible = !Session().IsReadOnly();
+        toolStripSeparatorDelete.Visible = !Session().IsReadOnly();
+        toolStripSeparatorInsert.Visible = !Session().IsReadOnly();
 
         RefreshTitle();
 
@@ -67,9 +67,9 @@ internal sealed partial class RecordListForm : Form
         lCGrid.dgwMain.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(LCGrid_CellMouseDoubleClick);
 
         // The saved column layout is applied before binding; FormClosed writes it back.
-        DataHelper.ApplyColumnLayout(lCGrid.dgwMain, Session().aga().GetSettings().aeh());
+        DataHelper.ApplyColumnLayout(lCGrid.dgwMain, Session().GetHost().GetSettings().GetListLayout());
 
-        lCGrid.dgwMain.DataSource = Session().avt();
+        lCGrid.dgwMain.DataSource = Session().GetEntries();
 
         RefreshButtons();
     }
@@ -103,7 +103,7 @@ internal sealed partial class RecordListForm : Form
 
     private void RefreshTitle()
     {
-        lblTitle.Text = string.Format(StringLookup.Get(-860817771), Session().avw());
+        lblTitle.Text = string.Format(StringLookup.Get(-860817771), Session().GetEntryCount());
     }
 
     private void RecordListForm_Load(object sender, EventArgs e)
@@ -135,15 +135,15 @@ internal sealed partial class RecordListForm : Form
     {
         // This relies on the button being enabled; PerformClick on a disabled or hidden item
         // raises no Click, so the shortcut keys cannot reach this with an empty list.
-        DataRow r = ((DataRowView)Session().avt().Current).Row;
+        DataRow r = ((DataRowView)Session().GetEntries().Current).Row;
 
-        RecordEditor D = new RecordEditor(Session().aga(), Session().avu());
+        RecordEditor editor = new RecordEditor(Session().GetHost(), Session().GetRecord());
 
-        if (D.apt((Guid)r["PCId"]))
+        if (editor.Edit((Guid)r["PCId"]))
         {
             r.BeginEdit();
-            r[StringLookup.Get(-860820146)] = D.app();
-            r[StringLookup.Get(-860826071)] = D.apr();
+            r[StringLookup.Get(-860820146)] = editor.GetPointDiscount();
+            r[StringLookup.Get(-860826071)] = editor.GetOperatorName();
             // AcceptChanges leaves the updated row unchanged, so the table holds no pending edit
             // for it.
             r.AcceptChanges();
@@ -157,20 +157,20 @@ internal sealed partial class RecordListForm : Form
 
     private void toolStripDelete_Click()
     {
-        DataRow r = ((DataRowView)Session().avt().Current).Row;
+        DataRow r = ((DataRowView)Session().GetEntries().Current).Row;
 
-        RecordEditor D = new RecordEditor(Session().aga(), Session().avu());
+        RecordEditor editor = new RecordEditor(Session().GetHost(), Session().GetRecord());
 
-        if (D.apy((Guid)r["PCId"]))
+        if (editor.Delete((Guid)r["PCId"]))
         {
-            // The title is refreshed only after a successful delete, since avw() supplies its
-            // count.
+            // The title is refreshed only after a successful delete, since GetEntryCount()
+            // supplies its count.
             r.Delete();
             RefreshTitle();
             return;
         }
 
-        Session().aga().ShowError(D.fc());
+        Session().GetHost().ShowError(editor.GetError());
     }
 
     private void RecordListForm_KeyDown(object sender, KeyEventArgs e)
@@ -205,12 +205,12 @@ internal sealed partial class RecordListForm : Form
 
     private void toolStripInsert_Click()
     {
-        RecordCreator C = new RecordCreator(Session().aga(), Session().avu());
-        C.Run();
+        RecordCreator creator = new RecordCreator(Session().GetHost(), Session().GetRecord());
+        creator.Run();
     }
 
     private void RecordListForm_FormClosed(object sender, FormClosedEventArgs e)
     {
-        Session().aga().GetSettings().aeh(DataHelper.GetColumnLayout(lCGrid.dgwMain));
+        Session().GetHost().GetSettings().SetListLayout(DataHelper.GetColumnLayout(lCGrid.dgwMain));
     }
 }

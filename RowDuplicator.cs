@@ -31,15 +31,15 @@ internal sealed class RowDuplicator
     {
         this.host = host;
         this.catalog = catalog;
-        DataTable table = DataHelper.GetTable("select * from record", ase());
+        DataTable table = DataHelper.GetTable("select * from record", GetConnection());
         if (table.Rows.Count == 0)
         {
             id = Guid.NewGuid();
             name = address = history = serial = operatorName = operatorFirm = string.Empty;
-            received = creator = created = updated = DataHelper.mt();
+            received = creator = created = updated = DataHelper.GetEmptyDate();
             isNew = true;
-            DataHelper.ExecuteScalar("insert into record (id) values (null)", ase());
-            asr();
+            DataHelper.ExecuteScalar("insert into record (id) values (null)", GetConnection());
+            Save();
             return;
         }
         DataRow row = table.Rows[0];
@@ -58,146 +58,146 @@ internal sealed class RowDuplicator
     }
 
     /// <summary>The catalog database's connection, opened on first use.</summary>
-    public SqlCeConnection ase()
+    public SqlCeConnection GetConnection()
     {
         if (connection == null)
         {
-            connection = new SqlCeConnection("Data Source=" + Path.Combine(host.akk(), catalog + ".sdf"));
+            connection = new SqlCeConnection("Data Source=" + Path.Combine(host.GetDataFolder(), catalog + ".sdf"));
             connection.Open();
         }
         return connection;
     }
 
-    public AppContext2 ru()
+    public AppContext2 GetHost()
     {
         return host;
     }
 
-    public string rx()
+    public string GetName()
     {
         return name;
     }
 
-    public void rx(string value)
+    public void SetName(string value)
     {
         name = value;
     }
 
     /// <summary>Sets the received date.</summary>
-    public void rx(DateTime value)
+    public void SetReceived(DateTime value)
     {
         received = value;
     }
 
-    public string rz()
+    public string GetAddress()
     {
         return address;
     }
 
-    public void rz(string value)
+    public void SetAddress(string value)
     {
         address = value;
     }
 
-    public string aso()
+    public string GetHistory()
     {
         return history;
     }
 
-    public void aso(string value)
+    public void SetHistory(string value)
     {
         history = value;
     }
 
-    public string rv()
+    public string GetSerial()
     {
         return serial;
     }
 
-    public void rv(string value)
+    public void SetSerial(string value)
     {
         serial = value;
     }
 
-    public string ry()
+    public string GetOperatorName()
     {
         return operatorName;
     }
 
-    public void ry(string value)
+    public void SetOperatorName(string value)
     {
         operatorName = value;
     }
 
-    public void sa(string value)
+    public void SetOperatorFirm(string value)
     {
         operatorFirm = value;
     }
 
-    public DateTime ask()
+    public DateTime GetReceived()
     {
         return received;
     }
 
-    public DateTime asg()
+    public DateTime GetCreator()
     {
         return creator;
     }
 
-    public DateTime rw()
+    public DateTime GetCreated()
     {
         return created;
     }
 
-    public DateTime asq()
+    public DateTime GetUpdated()
     {
         return updated;
     }
 
     /// <summary>The number of entries in the record's list.</summary>
-    public long asn()
+    public long GetEntryCount()
     {
-        return Convert.ToInt64(DataHelper.ExecuteScalar("select count(*) from entries", ase()));
+        return Convert.ToInt64(DataHelper.ExecuteScalar("select count(*) from entries", GetConnection()));
     }
 
     /// <summary>True while the record is new.</summary>
-    public bool ash()
+    public bool GetIsNew()
     {
         return isNew;
     }
 
-    public void ru(bool value)
+    public void SetIsNew(bool value)
     {
         isNew = value;
     }
 
-    public Guid asf()
+    public Guid GetId()
     {
         return id;
     }
 
-    public void ru(Guid value)
+    public void SetId(Guid value)
     {
         id = value;
     }
 
     /// <summary>Sets the last-modified time.</summary>
-    public void ru(DateTime value)
+    public void SetUpdated(DateTime value)
     {
         updated = value;
     }
 
     /// <summary>Stamps the creation time, once.</summary>
-    public void ast()
+    public void StampCreated()
     {
-        if (created == DataHelper.mt())
+        if (created == DataHelper.GetEmptyDate())
             created = DateTime.Now;
     }
 
     /// <summary>Writes the record to the database.</summary>
-    public void asr()
+    public void Save()
     {
-        SqlCeCommand command = ase().CreateCommand();
+        SqlCeCommand command = GetConnection().CreateCommand();
         command.CommandText = "update record set id = @id, name = @name, address = @address, history = @history, serial = @serial, operatorname = @operatorname, " +
             "operatorfirm = @operatorfirm, received = @received, creator = @creator, created = @created, updated = @updated, isnew = @isnew";
         command.Parameters.AddWithValue("@id", id);
@@ -216,14 +216,14 @@ internal sealed class RowDuplicator
     }
 
     /// <summary>Opens the record editor on this record and saves what it leaves.</summary>
-    public void ass()
+    public void EditRecord()
     {
         using (MainForm3 form = new MainForm3())
         {
             form.SetCurrentRecord(this);
             form.ShowDialog();
         }
-        asr();
+        Save();
         connection.Close();
         connection = null;
     }
@@ -235,13 +235,13 @@ internal sealed class RowDuplicator
     public Dictionary<string, bool> GetMarkedKeys()
     {
         Dictionary<string, bool> keys = new Dictionary<string, bool>();
-        foreach (DataRow row in DataHelper.GetTable("select * from entries", ase()).Rows)
+        foreach (DataRow row in DataHelper.GetTable("select * from entries", GetConnection()).Rows)
             keys[row[StringLookup.Get(-860826989)].ToString() + StringLookup.Get(-860825818) + row[StringLookup.Get(-860827006)].ToString()] = true;
         return keys;
     }
 
     private static DateTime Date(DataRow row, string column)
     {
-        return row.IsNull(column) ? DataHelper.mt() : (DateTime)row[column];
+        return row.IsNull(column) ? DataHelper.GetEmptyDate() : (DateTime)row[column];
     }
 }

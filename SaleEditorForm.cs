@@ -39,20 +39,20 @@ sealed class SaleEditorForm : Form
     /// </summary>
     public void RefreshFields()
     {
-        txtUPC.Text = GetOrder().apv();
-        txtDMRPoints.Text = GetOrder().ey();
-        txtZPoints.Text = GetOrder().fa();
-        txtYPoints.Text = GetOrder().ez();
-        txtAvgPurchase.Text = GetOrder().fb();
-        txtMaxDiscPerc.Text = GetOrder().aqa();
-        txtLastTicket.Text = GetOrder().apo().ToString();
+        txtUPC.Text = GetOrder().GetUpc();
+        txtDMRPoints.Text = GetOrder().GetDmrPoints();
+        txtZPoints.Text = GetOrder().GetZPoints();
+        txtYPoints.Text = GetOrder().GetYPoints();
+        txtAvgPurchase.Text = GetOrder().GetAvgPurchase();
+        txtMaxDiscPerc.Text = GetOrder().GetMaxDiscountPercent();
+        txtLastTicket.Text = GetOrder().GetLastTicket().ToString();
         // "0.##" keeps at most two decimals and drops trailing zeros, so 12.50 shows as "12.5",
         // 3.456 as "3.46" and 7 as "7".
-        txtTARM.Text = GetOrder().apw().ToString("0.##");
-        txtYARM.Text = GetOrder().aqb().ToString("0.##");
-        txtLastSource.Text = GetOrder().apq();
-        numPointDisc.ss(GetOrder().apz());
-        numPointDisc.ss(GetOrder().app());
+        txtTARM.Text = GetOrder().GetTarm().ToString("0.##");
+        txtYARM.Text = GetOrder().GetYarm().ToString("0.##");
+        txtLastSource.Text = GetOrder().GetLastSource();
+        numPointDisc.SetAmount(GetOrder().GetMaxPointDiscount());
+        numPointDisc.SetAmount(GetOrder().GetPointDiscount());
     }
 
     #endregion
@@ -121,14 +121,14 @@ sealed class SaleEditorForm : Form
     private bool _tryFinalSave()
     {
         bool flag = false;
-        if (numPointDisc.asz() > GetOrder().ev().GetSettings().aur())
+        if (numPointDisc.GetAmount() > GetOrder().GetHost().GetSettings().GetMaxPointDiscount())
         {
-            GetOrder().ev().ShowError(string.Format(StringLookup.Get(-860820256), GetOrder().ev().GetSettings().aur().ToString()));
+            GetOrder().GetHost().ShowError(string.Format(StringLookup.Get(-860820256), GetOrder().GetHost().GetSettings().GetMaxPointDiscount().ToString()));
             return flag;
         }
 
         // The order is written only after the limit check, so a rejected value never reaches it.
-        GetOrder().ev(numPointDisc.asz());
+        GetOrder().SetPointDiscount(numPointDisc.GetAmount());
         flag = true;
         return flag;
     }
@@ -263,17 +263,17 @@ sealed class SaleEditorForm : Form
         this.Panel9.Name = "Panel9";
         this.Panel9.Size = new System.Drawing.Size(470, 414);
         this.Panel9.TabIndex = 6;
-        this.numPointDisc.ss(true);
-        this.numPointDisc.ss(2);
-        this.numPointDisc.ss(StringLookup.Get(-860829811));
-        this.numPointDisc.su(StringLookup.Get(-860829819));
-        this.numPointDisc.ss(new decimal(new int[] { 0, 0, 0, 131072 }));
+        this.numPointDisc.SetSelectOnEnter(true);
+        this.numPointDisc.SetDecimals(2);
+        this.numPointDisc.SetFirstText(StringLookup.Get(-860829811));
+        this.numPointDisc.SetSecondText(StringLookup.Get(-860829819));
+        this.numPointDisc.SetAmount(new decimal(new int[] { 0, 0, 0, 131072 }));
         this.numPointDisc.Font = new System.Drawing.Font("Open Sans", 12.0F);
         this.numPointDisc.Location = new System.Drawing.Point(12, 368);
-        this.numPointDisc.sv(StringLookup.Get(-860820533));
-        this.numPointDisc.sw(StringLookup.Get(-860829771));
+        this.numPointDisc.SetThirdText(StringLookup.Get(-860820533));
+        this.numPointDisc.SetFourthText(StringLookup.Get(-860829771));
         this.numPointDisc.Name = "numPointDisc";
-        this.numPointDisc.st(new decimal(new int[] { 0, 0, 0, 131072 }));
+        this.numPointDisc.SetMinimum(new decimal(new int[] { 0, 0, 0, 131072 }));
         this.numPointDisc.Size = new System.Drawing.Size(216, 26);
         this.numPointDisc.TabIndex = 49;
         this.numPointDisc.Text = "0";

@@ -12,7 +12,7 @@ internal static class SchemaScripts
         Column(-860820300, "nvarchar(100)") + Column(-860820306, "nvarchar(100)") + Column(-860820260, "nvarchar(100)") +
         Column(-860820269, "numeric(18,2)") + Column(-860820228, "numeric(18,2)");
 
-    public static string awd()
+    public static string GetCatalogSchema()
     {
         return "create table record (id uniqueidentifier, name nvarchar(50), address nvarchar(50), history ntext, serial nvarchar(255), " +
             "operatorname nvarchar(100), operatorfirm nvarchar(100), received datetime, creator datetime, created datetime, updated datetime, isnew bit);" +

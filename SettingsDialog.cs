@@ -27,7 +27,7 @@ internal sealed class SettingsDialog : Form
         okButton.Click += OkButton_Click;
     }
 
-    public void fr(ConnectionSettings value)
+    public void SetProfile(ConnectionSettings value)
     {
         profile = value;
         Text = profile.GetTitle();

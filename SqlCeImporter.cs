@@ -135,8 +135,8 @@ internal sealed class SqlCeImporter
 
         //   make sure we are not trying to load data from a wrong dbase, but only if the primary dbase was loaded from an existing file (and only load this file, not an xml representation)
 
-        if (GetTargetStore().asf() != Guid.Empty)
-            if (GetTargetStore().asf() != uniqueId)
+        if (GetTargetStore().GetId() != Guid.Empty)
+            if (GetTargetStore().GetId() != uniqueId)
             {
                 SetLastError(StringLookup.Get(-860848083));
 
@@ -145,7 +145,7 @@ internal sealed class SqlCeImporter
 
         // The clearing and the inserts run in one transaction: a false return or an error rolls
         // back the rows that were already cleared or inserted.
-        using (transaction = GetTargetStore().ase().BeginTransaction())
+        using (transaction = GetTargetStore().GetConnection().BeginTransaction())
         {
             if (!ClearTables())
                 return result;
@@ -172,13 +172,13 @@ internal sealed class SqlCeImporter
 
         //  finally, we change the id, serial no and the date saved.
 
-        GetTargetStore().ru(uniqueId);
-        GetTargetStore().rv(serialNumber);
-        GetTargetStore().ru(DateTime.Now);        //       set the last modified field to now
-        GetTargetStore().ry(GetImportedData().Tables[StringLookup.Get(-860828031)].Rows[0][StringLookup.Get(-860823680)].ToString());   //  operator name
-        GetTargetStore().sa(GetImportedData().Tables[StringLookup.Get(-860828031)].Rows[0][StringLookup.Get(-860823607)].ToString());   //  operator firm
+        GetTargetStore().SetId(uniqueId);
+        GetTargetStore().SetSerial(serialNumber);
+        GetTargetStore().SetUpdated(DateTime.Now);        //       set the last modified field to now
+        GetTargetStore().SetOperatorName(GetImportedData().Tables[StringLookup.Get(-860828031)].Rows[0][StringLookup.Get(-860823680)].ToString());   //  operator name
+        GetTargetStore().SetOperatorFirm(GetImportedData().Tables[StringLookup.Get(-860828031)].Rows[0][StringLookup.Get(-860823607)].ToString());   //  operator firm
 
-        GetTargetStore().asr();
+        GetTargetStore().Save();
 
         //    done
 
@@ -191,7 +191,7 @@ internal sealed class SqlCeImporter
     {
         bool				result = false;
 
-        string				xmlPath = string.Concat(GetSettings().akl(), StringLookup.Get(-860846792));              //        full path to temporary xml file.
+        string				xmlPath = string.Concat(GetSettings().GetWorkFolder(), StringLookup.Get(-860846792));              //        full path to temporary xml file.
 
         // A stale file is removed first so that the existence check after extraction proves this
         // archive produced the file.
@@ -209,7 +209,7 @@ internal sealed class SqlCeImporter
             }
         }
 
-        ZipArchiver			archiver = new ZipArchiver(GetSourceName(), GetSettings().akl());
+        ZipArchiver			archiver = new ZipArchiver(GetSourceName(), GetSettings().GetWorkFolder());
         int					passwordSuffix = 1526;
 
         archiver.Password(string.Concat(StringLookup.Get(-860846974), passwordSuffix.ToString()));
@@ -356,7 +356,7 @@ internal sealed class SqlCeImporter
         {
             // A new command is created for each row, in the import's transaction. The SQL text stays
             // the same, and only the parameter values change.
-            using (command = GetTargetStore().ase().CreateCommand())
+            using (command = GetTargetStore().GetConnection().CreateCommand())
             {
                 command.Transaction = transaction;
 
@@ -422,7 +422,7 @@ internal sealed class SqlCeImporter
 
         foreach (string				tableName in tableNames)
         {
-            using (command = GetTargetStore().ase().CreateCommand())
+            using (command = GetTargetStore().GetConnection().CreateCommand())
             {
                 command.Transaction = transaction;
 

@@ -3,7 +3,7 @@ using System.Xml;
 
 /// <summary>
 /// Keys of one section kept as child elements of the file's root element, which is named after
-/// the section. Changes reach the file only through awo().
+/// the section. Changes reach the file only through Save().
 /// </summary>
 internal sealed class XmlSettingsStore
 {
@@ -21,22 +21,22 @@ internal sealed class XmlSettingsStore
             document.Load(path);
     }
 
-    public string ajx(string section, string key, string defaultValue)
+    public string GetValue(string section, string key, string defaultValue)
     {
         XmlElement root = document.DocumentElement;
         XmlNode node = root != null && root.Name == section ? root[key] : null;
         return node == null ? defaultValue : node.InnerText;
     }
 
-    public bool ajx(string section, string key, bool defaultValue)
+    public bool GetValue(string section, string key, bool defaultValue)
     {
-        return XmlConvert.ToBoolean(ajx(section, key, XmlConvert.ToString(defaultValue)));
+        return XmlConvert.ToBoolean(GetValue(section, key, XmlConvert.ToString(defaultValue)));
     }
 
     /// <summary>
     /// Sets a key; with onlyIfMissing a key that is already there keeps its value.
     /// </summary>
-    public void ajx(string section, string key, string value, bool onlyIfMissing)
+    public void SetValue(string section, string key, string value, bool onlyIfMissing)
     {
         if (document.DocumentElement == null)
             document.AppendChild(document.CreateElement(section));
@@ -48,13 +48,13 @@ internal sealed class XmlSettingsStore
         node.InnerText = value ?? string.Empty;
     }
 
-    public void ajx(string section, string key, bool value, bool onlyIfMissing)
+    public void SetValue(string section, string key, bool value, bool onlyIfMissing)
     {
-        ajx(section, key, XmlConvert.ToString(value), onlyIfMissing);
+        SetValue(section, key, XmlConvert.ToString(value), onlyIfMissing);
     }
 
     /// <summary>Writes the file; a store that was never set writes nothing.</summary>
-    public void awo()
+    public void Save()
     {
         if (document.DocumentElement != null)
             document.Save(path);

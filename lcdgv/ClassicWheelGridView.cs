@@ -1,17 +1,17 @@
 namespace lcdgv {
 internal sealed class ClassicWheelGridView : System.Windows.Forms.DataGridView
 {
-	private bool noHWheel = false;
+	private bool classicWheel = false;
 
 	/// <summary>True when the wheel scrolls as usual (UseClasicDataGridViewMouseWheel).</summary>
-	public bool ad()
+	public bool UsesClassicWheel()
 	{
-		return noHWheel;
+		return classicWheel;
 	}
 
-	public void ad( bool value )
+	public void SetClassicWheel( bool value )
 	{
-		noHWheel = value;
+		classicWheel = value;
 	}
 
 	protected override bool ProcessDataGridViewKey( System.Windows.Forms.KeyEventArgs e )
@@ -24,7 +24,7 @@ internal sealed class ClassicWheelGridView : System.Windows.Forms.DataGridView
 	{
 		// When set, normal wheel scrolling applies; otherwise the wheel is turned into key presses
 		// by direction.
-		if ( noHWheel )
+		if ( classicWheel )
 		{
 			base.OnMouseWheel( ev );
 		}

@@ -19,7 +19,7 @@ internal sealed partial class ColumnPickerDialog
 	/// The column index the grid returns to: the one it came from while still visible, else the
 	/// first visible column, else -1.
 	/// </summary>
-	public int ck()
+	public int GetReturnColumnIndex()
 	{
 		System.Windows.Forms.DataGridViewColumnCollection cols = mylcgrid.dgwMain.Columns;
 		if ( fromto > -1 && fromto < cols.Count && cols[fromto].Visible ) return fromto;

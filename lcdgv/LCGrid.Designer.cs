@@ -96,8 +96,8 @@ namespace lcdgv {
             this.dgwMain.TabIndex = 13;
             this.dgwMain.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgwMain_ColumnHeaderMouseClick);
             this.dgwMain.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgwMain_CellMouseDown);
-            this.dgwMain.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView1_RowPostPaint);
-            this.dgwMain.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dataGridView1_MouseUp);
+            this.dgwMain.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgwMain_RowPostPaint);
+            this.dgwMain.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgwMain_MouseUp);
             this.dgwMain.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgwMain_CellPainting);
             this.dgwMain.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgwMain_KeyDown);
             this.dgwMain.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgwMain_CellEnter);
@@ -178,7 +178,7 @@ namespace lcdgv {
             this.colshowall.Name = "colshowallToolStripMenuItem";
             this.colshowall.Size = new System.Drawing.Size(206, 22);
             this.colshowall.Text = "Show all columns";
-            this.colshowall.Click += new System.EventHandler(this.copygrid_Click);
+            this.colshowall.Click += new System.EventHandler(this.colshowall_Click);
             // 
             // LCGrid
             // 

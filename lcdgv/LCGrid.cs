@@ -62,7 +62,7 @@ namespace lcdgv
             this.ClearTextSearchTimer.Interval = 400;
             this.ClearTextSearchTimer.Enabled = false;
             this.ClearTextSearchTimer.Tick += new EventHandler(this.ClearTextSearchTimer_Tick);
-            this.TextSearchBox.s(new EventHandler(this.dgwMain_ColumnHeaderMouseClick));
+            this.TextSearchBox.SetLostFocusHandler(new EventHandler(this.TextSearchBox_LostFocus));
 
             this.toolStrip1.Visible = false;
             this.dgwMain.AutoGenerateColumns = false;
@@ -71,7 +71,7 @@ namespace lcdgv
             AllowInsertKeyForSelectRows = false;
             AllowSpaceBarKeyForSelectRows = false;
 
-            this.Enter += new System.EventHandler(this.m_value_Enter);
+            this.Enter += new System.EventHandler(this.LCGrid_Enter);
             this.dgwMain.MouseDown += new MouseEventHandler(this.dgwMain_MouseDown);
             // Each event starts with an empty handler, so Invoke never meets a null delegate.
             selectionRowsChanged += OnSelectionRowsChanged;
@@ -234,8 +234,8 @@ namespace lcdgv
         /// </summary>
         public bool UseClasicDataGridViewMouseWheel
         {
-            get { return ((ClassicWheelGridView)this.dgwMain).ad(); }
-            set { ((ClassicWheelGridView)this.dgwMain).ad(value); }
+            get { return ((ClassicWheelGridView)this.dgwMain).UsesClassicWheel(); }
+            set { ((ClassicWheelGridView)this.dgwMain).SetClassicWheel(value); }
         }
 
         public int SelectedCount
@@ -297,41 +297,41 @@ namespace lcdgv
 
         public void CopyToClipboard()
         {
-            DataTable tmpdccl = new DataTable();
-            tmpdccl.Columns.Add("displayindex", typeof(int));
-            tmpdccl.Columns.Add("headertext", typeof(string));
-            tmpdccl.Columns.Add("index", typeof(string));
+            DataTable columns = new DataTable();
+            columns.Columns.Add("displayindex", typeof(int));
+            columns.Columns.Add("headertext", typeof(string));
+            columns.Columns.Add("index", typeof(string));
 
             foreach (DataGridViewColumn col in dgwMain.Columns)
             {
                 if (col.Visible)
                 {
-                    DataRow dcc = tmpdccl.NewRow();
-                    dcc["displayindex"] = col.DisplayIndex;
-                    dcc["headertext"] = col.HeaderText;
-                    dcc["index"] = col.Name;
-                    tmpdccl.Rows.Add(dcc);
+                    DataRow column = columns.NewRow();
+                    column["displayindex"] = col.DisplayIndex;
+                    column["headertext"] = col.HeaderText;
+                    column["index"] = col.Name;
+                    columns.Rows.Add(column);
                 }
             }
             // Columns are ordered by DisplayIndex, so user reordering is kept. A column dragged to
             // the first position is copied first.
-            DataRow[] drcc = tmpdccl.Select(string.Empty, "displayindex ASC");
-            StringBuilder sbltwpt = new StringBuilder();
+            DataRow[] visibleColumns = columns.Select(string.Empty, "displayindex ASC");
+            StringBuilder text = new StringBuilder();
             char delimiter = '\t';
 
             bool firstColumn = true;
-            foreach (DataRow c in drcc)
+            foreach (DataRow c in visibleColumns)
             {
-                if (!firstColumn) sbltwpt.Append(delimiter);
-                sbltwpt.Append(c["headertext"].ToString());
+                if (!firstColumn) text.Append(delimiter);
+                text.Append(c["headertext"].ToString());
                 firstColumn = false;
             }
-            sbltwpt.AppendLine();
+            text.AppendLine();
 
-            DataRow[] drx;
+            DataRow[] rows;
 
             // Marked rows are copied in dictionary order, not in grid order.
-            if (this.SelectedCount > 0) drx = this.SelectedRows;
+            if (this.SelectedCount > 0) rows = this.SelectedRows;
             else
             {
                 string sortstr = "";
@@ -339,25 +339,25 @@ namespace lcdgv
                     sortstr = this.SortedColumnName + (this.SortStyle == ListSortDirection.Ascending ? " ASC" : " DESC");
                 // With no marks, every row of the underlying DataTable is copied, ordered by the
                 // last applied sort.
-                drx = (Binding.DataSource as DataTable).Select(string.Empty, sortstr);
+                rows = (Binding.DataSource as DataTable).Select(string.Empty, sortstr);
             }
 
-            foreach (DataRow r in drx)
+            foreach (DataRow r in rows)
             {
                 firstColumn = true;
-                foreach (DataRow c in drcc)
+                foreach (DataRow c in visibleColumns)
                 {
-                    if (!firstColumn) sbltwpt.Append(delimiter);
+                    if (!firstColumn) text.Append(delimiter);
                     // The column Name is used as the DataRow column name, so each visible column's
                     // Name must exist in the table.
-                    sbltwpt.Append(r[c["index"].ToString()].ToString());
+                    text.Append(r[c["index"].ToString()].ToString());
                     firstColumn = false;
                 }
-                sbltwpt.AppendLine();
+                text.AppendLine();
             }
 
             // Each line is tab-separated, and the header line comes first.
-            Clipboard.SetText(sbltwpt.ToString());
+            Clipboard.SetText(text.ToString());
         }
 
         public void AddColumn(string DataPropertyName, String HeaderText, Boolean Visible, int Width)
@@ -417,7 +417,7 @@ namespace lcdgv
         public void SortColumn(string ColumnName, ListSortDirection SortStyle)
         {
             if (!this.allowSortColumn) return;
-            int dgrcidx = this.GetGeridColumnIndexByName(ColumnName);
+            int dgrcidx = this.GetGridColumnIndexByName(ColumnName);
             if (dgrcidx != -1) this.GridColumnSort(dgrcidx, SortStyle);
         }
 
@@ -429,7 +429,7 @@ namespace lcdgv
             this.dgwMain.AlternatingRowsDefaultCellStyle.BackColor = this.ZebraGridColor;
         }
 
-        private void m_value_Enter(object sender, EventArgs e)
+        private void LCGrid_Enter(object sender, EventArgs e)
         {
             // Mono raises Enter again from inside Select, before focus moves; that call returns.
             if (this.entering) return;
@@ -438,7 +438,7 @@ namespace lcdgv
             this.entering = false;
         }
 
-        private void dgwMain_ColumnHeaderMouseClick(object sender, EventArgs e)
+        private void TextSearchBox_LostFocus(object sender, EventArgs e)
         {
             this.CloseButton_Click();
         }
@@ -519,7 +519,7 @@ namespace lcdgv
             } catch { }
         }
 
-        private int GetGeridColumnIndexByName(string ColumnName)
+        private int GetGridColumnIndexByName(string ColumnName)
         {
             int dgrcidx = -1;
             // Column names are matched without regard to case.
@@ -589,7 +589,7 @@ namespace lcdgv
             }
         }
 
-        private void dataGridView1_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        private void dgwMain_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             if (e.RowIndex >= 0 && dgwMain.Rows[e.RowIndex].HeaderCell != null && this.AllowSelectRows && this.SelectedRow.ContainsKey((Guid)((DataRowView)dgwMain.Rows[e.RowIndex].DataBoundItem).Row[this.PrimaryGUIDKeyName]))
             {
@@ -818,7 +818,7 @@ namespace lcdgv
             this.rowScrollChanged.Invoke(this, null);
         }
 
-        private void dataGridView1_MouseUp(object sender, MouseEventArgs e)
+        private void dgwMain_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
@@ -831,12 +831,12 @@ namespace lcdgv
             }
         }
 
-        private void copygrid_Click(object sender, EventArgs e)
+        private void colshowall_Click(object sender, EventArgs e)
         {
             if (this.lastColumnIndex < 0) this.lastColumnIndex = GetIdOfSelectedCell();
             using (ColumnPickerDialog cvc = new ColumnPickerDialog(this, this.lastColumnIndex))
             {
-                if (cvc.ShowDialog() == DialogResult.OK) this.lastColumnIndex = cvc.ck();
+                if (cvc.ShowDialog() == DialogResult.OK) this.lastColumnIndex = cvc.GetReturnColumnIndex();
             }
         }
 

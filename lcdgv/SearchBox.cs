@@ -4,7 +4,7 @@ internal sealed partial class SearchBox
 	/// <summary>
 	/// Keeps the handler that runs when the search box is left with Escape.
 	/// </summary>
-	public void s( System.EventHandler handler )
+	public void SetLostFocusHandler( System.EventHandler handler )
 	{
 		lostf = handler;
 	}

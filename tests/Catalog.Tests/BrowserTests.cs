@@ -16,8 +16,8 @@ public class BrowserTests
     {
         Ui.Answer(act);
         Publisher publisher = new Publisher(host, record);
-        publisher.anx(new AppContext(host, record));
-        publisher.ayb();
+        publisher.SetContext(new AppContext(host, record));
+        publisher.ShowBrowser();
     }
 
     private static void Press(Form form, Keys key) => Ui.Call(form, form is RecordBrowserForm ? "RecordBrowserForm_KeyDown" : "RecordListForm_KeyDown", form, new KeyEventArgs(key));
@@ -99,10 +99,10 @@ public class BrowserTests
                 DataRowView item = (DataRowView)context.GetRecords().Current;
                 Ui.AnswerMessage(DialogResult.No);
                 Press(browser, Keys.Enter);
-                Assert.Equal(0L, record.asn());
+                Assert.Equal(0L, record.GetEntryCount());
                 Ui.AnswerMessage(DialogResult.Yes);
                 Press(browser, Keys.Enter);
-                Assert.Equal(1L, record.asn());
+                Assert.Equal(1L, record.GetEntryCount());
                 Assert.True(record.GetMarkedKeys().ContainsKey(item[StringLookup.Get(-860826989)] + StringLookup.Get(-860825818) + item[StringLookup.Get(-860827006)]));
                 LCGrid grid = (LCGrid)Ui.Field(browser, "RecordGrid");
                 grid.InterlockingSignal = "InterLockingSignal";
@@ -114,12 +114,12 @@ public class BrowserTests
                 Data.Sql(record, "delete from items where [" + Key + "] = @p0", item[Key]);
                 Ui.AnswerMessage(DialogResult.OK);
                 Press(browser, Keys.Enter);
-                Assert.Equal(1L, record.asn());
+                Assert.Equal(1L, record.GetEntryCount());
                 Press(browser, Keys.Escape);
             });
             Assert.Equal(3, Ui.Messages.Count);
             Assert.Contains("no está en el catálogo", Ui.Messages[2]);
-            Assert.Equal("Operador", DataHelper.GetTable("select * from entries", record.ase()).Rows[0][StringLookup.Get(-860826071)]);
+            Assert.Equal("Operador", DataHelper.GetTable("select * from entries", record.GetConnection()).Rows[0][StringLookup.Get(-860826071)]);
         });
     }
 
@@ -141,13 +141,13 @@ public class BrowserTests
                 Press(browser, Keys.F1);
                 Ui.Answer<RecordListForm>(list =>
                 {
-                    Assert.Equal(1, list.Session().avw());
+                    Assert.Equal(1, list.Session().GetEntryCount());
                     Press(list, Keys.Escape);
                 });
                 Press(browser, Keys.F9);
                 Press(browser, Keys.Escape);
             });
-            Assert.Equal(3L, DataHelper.ExecuteScalar("select count(*) from itemgroups", record.ase()));
+            Assert.Equal(3L, DataHelper.ExecuteScalar("select count(*) from itemgroups", record.GetConnection()));
         });
     }
 
@@ -169,18 +169,18 @@ public class BrowserTests
                     Catalogs.Click(editor, "cmdSave");
                 });
                 ClickLabelled(list, "Update");
-                Assert.Equal(3m, ((DataRowView)session.avt().Current)[Discount]);
-                session.avt().Position = 1;
+                Assert.Equal(3m, ((DataRowView)session.GetEntries().Current)[Discount]);
+                session.GetEntries().Position = 1;
                 // Mono's KeyValue holds the modifiers too, so Shift+Del cannot reach the button there.
                 ClickLabelled(list, "Delete");
-                Assert.Equal(1, session.avw());
+                Assert.Equal(1, session.GetEntryCount());
                 Ui.Answer<SearchForm>(search => Catalogs.Click(search, "cancelButton"));
                 ClickLabelled(list, "Insert");
                 Catalogs.Click(list, "toolStripClose");
             });
             session.Run();
-            Assert.Equal(1L, record.asn());
-            Assert.Equal(3m, DataHelper.ExecuteScalar("select [" + Discount + "] from entries", record.ase()));
+            Assert.Equal(1L, record.GetEntryCount());
+            Assert.Equal(3m, DataHelper.ExecuteScalar("select [" + Discount + "] from entries", record.GetConnection()));
         });
     }
 
@@ -206,11 +206,11 @@ public class BrowserTests
                 Catalogs.Click(editor, "cmdSave");
             });
             RecordEditor order = new RecordEditor(host, record);
-            Assert.True(order.apt(entry));
-            Assert.Equal(10m, order.app());
+            Assert.True(order.Edit(entry));
+            Assert.Equal(10m, order.GetPointDiscount());
             Assert.Equal(new[] { StringLookup.Get(-860820256) }, Ui.Messages);
             Ui.Answer<SaleEditorForm>(editor => Catalogs.Click(editor, "cmdCancel"));
-            Assert.False(new RecordEditor(host, record).apt(entry));
+            Assert.False(new RecordEditor(host, record).Edit(entry));
         });
     }
 
@@ -237,7 +237,7 @@ public class BrowserTests
                 Catalogs.Click(search, "saveButton");
             });
             new RecordCreator(host, record).Run();
-            Assert.Equal(2L, DataHelper.ExecuteScalar("select count(*) from items", record.ase()));
+            Assert.Equal(2L, DataHelper.ExecuteScalar("select count(*) from items", record.GetConnection()));
             Assert.Contains("nowhere", Ui.Messages[1]);
             RecordCreator creator = new RecordCreator(host, record);
             Ui.Answer<SearchForm>(search =>
@@ -259,7 +259,7 @@ public class BrowserTests
     {
         AppContext2 host = new AppContext2(Ui.TempFolder());
         RowDuplicator record = Data.Record(host);
-        SettingsStore store = new SettingsStore(host, record.ase());
+        SettingsStore store = new SettingsStore(host, record.GetConnection());
         Guid id = Guid.NewGuid();
         store.SetSetting("ana", "flag", true);
         store.SetSetting("ana", "id", id);
@@ -271,6 +271,6 @@ public class BrowserTests
         Assert.Equal(6, store.GetSetting("ana", "count", 0));
         Assert.Equal("O'Neil", store.GetSetting("ana", "name", ""));
         Assert.Equal(-1, store.GetSetting("bea", "count", -1));
-        Assert.Equal(4L, DataHelper.ExecuteScalar("select count(*) from usersettings", record.ase()));
+        Assert.Equal(4L, DataHelper.ExecuteScalar("select count(*) from usersettings", record.GetConnection()));
     }
 }

@@ -24,7 +24,7 @@ public class CatalogTests
                 ((Button)Ui.Field(dialog, "okButton")).PerformClick();
             });
             Catalogs.Click(main, "connectionButton");
-            Assert.Contains("http://127.0.0.1:8080", File.ReadAllText(Path.Combine(host.akk(), "settings.xml")));
+            Assert.Contains("http://127.0.0.1:8080", File.ReadAllText(Path.Combine(host.GetDataFolder(), "settings.xml")));
             Catalogs.Click(main, "closeButton");
             Assert.True(main.IsDisposed);
         });
@@ -71,7 +71,7 @@ public class CatalogTests
             Assert.Equal("Catalogo2", Current(list)["pcim"]);
             Assert.Equal("Nuevo", Current(list)["friendlyname"]);
             Assert.True((bool)Current(list)["currentPCIM"]);
-            using (SqlCeConnection connection = new SqlCeConnection("Data Source=" + Path.Combine(host.akk(), "Catalogo2.sdf")))
+            using (SqlCeConnection connection = new SqlCeConnection("Data Source=" + Path.Combine(host.GetDataFolder(), "Catalogo2.sdf")))
             {
                 connection.Open();
                 Assert.Equal(1L, DataHelper.ExecuteScalar("select count(*) from record", connection));
@@ -98,7 +98,7 @@ public class CatalogTests
             Catalogs.Click(list, "cmdDownload");
             Assert.Equal("El nombre del catálogo no puede estar en blanco.", Ui.Messages[0]);
             Assert.StartsWith("No se pudo descargar el PCIM.", Ui.Messages[1]);
-            Assert.Empty(Directory.GetFiles(host.akk()));
+            Assert.Empty(Directory.GetFiles(host.GetDataFolder()));
         });
     }
 
@@ -113,7 +113,7 @@ public class CatalogTests
             MainForm2 list = Catalogs.Start(host);
             int opened = 0;
             for (int i = 0; i < 3; i++)
-                Ui.Answer<MainForm3>(editor => { opened++; Assert.Equal(Guid.Empty != editor.GetCurrentRecord().asf(), true); Catalogs.Click(editor, "homeButton"); });
+                Ui.Answer<MainForm3>(editor => { opened++; Assert.Equal(Guid.Empty != editor.GetCurrentRecord().GetId(), true); Catalogs.Click(editor, "homeButton"); });
             Catalogs.Click(list, "cmdSelect");
             Ui.Call(list, "SelectRow", list, new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)));
             // Enter as the bound grid gets it: KeyDown, then KeyPress; the current row stays.
@@ -137,7 +137,7 @@ public class CatalogTests
             AppContext2 host = new AppContext2(Ui.TempFolder());
             Catalogs.Make(host, "Norte", "Catálogo norte");
             MainForm2 list = Catalogs.Start(host);
-            string localFile = Path.Combine(host.akk(), "local.sdf");
+            string localFile = Path.Combine(host.GetDataFolder(), "local.sdf");
             Ui.Answer<StorageSetupForm>(setup =>
             {
                 Assert.Equal("Catálogo norte", ((TextBox)Ui.Field(setup, "sourceTextBox")).Text);
@@ -150,11 +150,11 @@ public class CatalogTests
             Assert.True(File.Exists(localFile));
             Assert.Equal(localFile, host.GetSettings().GetLastLocalFile());
 
-            File.WriteAllText(Path.Combine(host.akk(), "other.sdf"), "not a database");
+            File.WriteAllText(Path.Combine(host.GetDataFolder(), "other.sdf"), "not a database");
             Ui.Answer<StorageSetupForm>(setup =>
             {
                 Assert.Equal(localFile, ((TextBox)Ui.Field(setup, "localFileTextBox")).Text);
-                ((TextBox)Ui.Field(setup, "remoteFileTextBox")).Text = Path.Combine(host.akk(), "other.sdf");
+                ((TextBox)Ui.Field(setup, "remoteFileTextBox")).Text = Path.Combine(host.GetDataFolder(), "other.sdf");
                 Ui.AnswerMessage(DialogResult.OK);
                 Catalogs.Click(setup, "saveButton");
                 Assert.False(setup.IsDisposed);
@@ -183,7 +183,7 @@ public class CatalogTests
                 Catalogs.Click(list, "cmdDelete");
             }
             Assert.Equal(new[] { "", "Cancelado.", "" }, Ui.Messages);
-            Assert.Empty(Directory.GetFiles(host.akk()));
+            Assert.Empty(Directory.GetFiles(host.GetDataFolder()));
             Assert.Equal(0, list.GetDataContext().PageBindings().Count);
             Assert.False(((ToolStripButton)Ui.Field(list, "cmdDelete")).Enabled);
         });
@@ -198,7 +198,7 @@ public class CatalogTests
             Catalogs.Start(host);
             // The link's own relative path, from the folder the program starts in (MONO_IOMAP=all).
             Assert.Contains("<h1>Catálogos</h1>", File.ReadAllText(@"Resources\Help\descargarPCIM.html"));
-            Assert.Equal(Path.GetFullPath("Resources/Help/descargarPCIM.html"), host.akn());
+            Assert.Equal(Path.GetFullPath("Resources/Help/descargarPCIM.html"), host.GetHelpFile());
         });
     }
 
@@ -208,9 +208,9 @@ public class CatalogTests
         string folder = Ui.TempFolder();
         File.WriteAllText(Path.Combine(folder, "Catalogo1.ICLVer"), "");
         File.WriteAllText(Path.Combine(folder, "Catalogo2.sdf"), "");
-        Assert.True(DataHelper.mt(folder, out string name, out string error));
+        Assert.True(DataHelper.GetNewCatalogName(folder, out string name, out string error));
         Assert.Equal("Catalogo3", name);
-        Assert.False(DataHelper.mt(Path.Combine(folder, "missing"), out name, out error));
+        Assert.False(DataHelper.GetNewCatalogName(Path.Combine(folder, "missing"), out name, out error));
         Assert.Contains("missing", error);
     }
 }

@@ -8,7 +8,7 @@ internal static class Catalogs
     public static void Make(AppContext2 host, string name, string displayName, bool current = false)
     {
         RecordEditor2 storage = new RecordEditor2(host);
-        storage.SetLocalFile(Path.Combine(host.akk(), name + ".sdf"));
+        storage.SetLocalFile(Path.Combine(host.GetDataFolder(), name + ".sdf"));
         if (!storage.CreateLocalDatabase()) throw new IOException(storage.GetLastError());
         ConnectionSettings profile = new ConnectionSettings(host, name);
         profile.SetDisplayName(displayName);
@@ -51,9 +51,9 @@ internal static class Data
     {
         Catalogs.Make(host, "Norte", "Catálogo norte");
         RowDuplicator record = new RowDuplicator(host, "Norte");
-        record.ru(isNew);
-        record.ry("Operador");
-        record.asr();
+        record.SetIsNew(isNew);
+        record.SetOperatorName("Operador");
+        record.Save();
         Sql(record, "insert into itemgroups values (@p0, 'Norte'), (@p1, 'Sur')", North, South);
         Item(record, North, "Tornillo", "T-1", 4.5m);
         Item(record, North, "Tuerca", "T-2", 1.25m);
@@ -78,7 +78,7 @@ internal static class Data
 
     public static object Sql(RowDuplicator record, string sql, params object[] values)
     {
-        System.Data.SqlServerCe.SqlCeCommand command = record.ase().CreateCommand();
+        System.Data.SqlServerCe.SqlCeCommand command = record.GetConnection().CreateCommand();
         command.CommandText = sql;
         for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
         return command.ExecuteScalar();

@@ -26,14 +26,14 @@ public class RecordTests
                 Get<TextBox>(editor, "historyTextBox").Text = "Pantalla cambiada";
                 Catalogs.Click(editor, "homeButton");
             });
-            new RowDuplicator(host, "Norte").ass();
+            new RowDuplicator(host, "Norte").EditRecord();
             Ui.Answer<MainForm3>(editor =>
             {
                 Assert.Equal(new[] { "Juan", "Calle 1", "Pantalla cambiada" }, new[] { Get<TextBox>(editor, "nameTextBox").Text, Get<TextBox>(editor, "addressTextBox").Text, Get<TextBox>(editor, "historyTextBox").Text });
                 Assert.True(Get<TextBox>(editor, "imeiTextBox").ReadOnly && Get<TextBox>(editor, "createdTimeTextBox").ReadOnly);
                 Catalogs.Click(editor, "homeButton");
             });
-            new RowDuplicator(host, "Norte").ass();
+            new RowDuplicator(host, "Norte").EditRecord();
         });
     }
 
@@ -57,8 +57,8 @@ public class RecordTests
                 Assert.NotEqual("", Get<TextBox>(editor, "createdTimeTextBox").Text);
                 Catalogs.Click(editor, "homeButton");
             });
-            record.ass();
-            Assert.NotEqual(DataHelper.mt(), new RowDuplicator(host, "Norte").rw());
+            record.EditRecord();
+            Assert.NotEqual(DataHelper.GetEmptyDate(), new RowDuplicator(host, "Norte").GetCreated());
         });
     }
 
@@ -69,7 +69,7 @@ public class RecordTests
         {
             AppContext2 host = new AppContext2(Ui.TempFolder());
             RowDuplicator record = Data.Record(host);
-            string archive = Archive(record.asf(), 1);
+            string archive = Archive(record.GetId(), 1);
             Ui.Answer<MainForm3>(editor =>
             {
                 Ui.Answer<RestoreDialog>(dialog =>
@@ -83,7 +83,7 @@ public class RecordTests
                 Catalogs.Click(editor, "editNameButton");
                 Catalogs.Click(editor, "homeButton");
             });
-            record.ass();
+            record.EditRecord();
             Assert.Equal(new[] { StringLookup.Get(-860842225) }, Ui.Messages);
         });
     }
@@ -100,10 +100,10 @@ public class RecordTests
             Assert.True(importer.DownloadAndLoad());
             Assert.False(importer.ImportRecord());
             Assert.Equal(StringLookup.Get(-860848083), importer.GetLastError());
-            importer.SetSourceName(Archive(record.asf(), 2));
+            importer.SetSourceName(Archive(record.GetId(), 2));
             Assert.False(importer.DownloadAndLoad());
             Assert.Equal(StringLookup.Get(-860845591), importer.GetLastError());
-            importer.SetSourceName(Path.Combine(host.akk(), "Norte.sdf"));
+            importer.SetSourceName(Path.Combine(host.GetDataFolder(), "Norte.sdf"));
             Assert.False(importer.DownloadAndLoad());
             Assert.StartsWith(StringLookup.Get(-860844631), importer.GetLastError());
         });
@@ -126,7 +126,7 @@ public class RecordTests
                 Assert.Equal("0", Get<TextBox>(editor, "messageCountTextBox").Text);
                 Catalogs.Click(editor, "homeButton");
             });
-            record.ass();
+            record.EditRecord();
             Assert.Equal(new[] { StringLookup.Get(-860824897) }, Ui.Messages);
         });
     }
@@ -147,7 +147,7 @@ public class RecordTests
                     Ui.Answer<RecordListForm>(list =>
                     {
                         Assert.False(((ToolStripItem)Ui.Field(list, "toolStripEdit")).Available);
-                        Assert.Equal(1, list.Session().avt().Count);
+                        Assert.Equal(1, list.Session().GetEntries().Count);
                         Catalogs.Click(list, "toolStripClose");
                     });
                     if (button == "lockButton") Catalogs.Click(editor, button);
@@ -155,7 +155,7 @@ public class RecordTests
                 }
                 Catalogs.Click(editor, "homeButton");
             });
-            record.ass();
+            record.EditRecord();
         });
     }
 
@@ -177,8 +177,8 @@ public class RecordTests
                 }
                 Catalogs.Click(editor, "homeButton");
             });
-            record.ass();
-            Assert.False(new RowDuplicator(host, "Norte").ash());
+            record.EditRecord();
+            Assert.False(new RowDuplicator(host, "Norte").GetIsNew());
         });
     }
 
