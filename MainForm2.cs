@@ -67,13 +67,13 @@ internal sealed class MainForm2 : Form
     private void downloadPCIM()
     {
         this.Cursor = Cursors.WaitCursor;
-        var lcPCIMDownload = new DatabaseBuilder(this.GetDataContext().Settings());
+        var lcPCIMDownload = new DatabaseBuilder(this.GetDataContext().GetHost());
         if (!lcPCIMDownload.Build())
         {
             // The cursor is restored before the error is reported, so the message is not shown
             // under a wait cursor.
             this.Cursor = Cursors.Default;
-            this.GetDataContext().Settings().ShowError(string.Format("No se pudo descargar el PCIM. {0}", lcPCIMDownload.GetErrorMessage()));
+            this.GetDataContext().GetHost().ShowError(string.Format("No se pudo descargar el PCIM. {0}", lcPCIMDownload.GetErrorMessage()));
             return;
         }
 
@@ -129,9 +129,9 @@ internal sealed class MainForm2 : Form
         // This needs a current row. Double-click and Enter reach this code only through
         // PerformClick, which does nothing while the button is disabled.
         string lcPCIM = ((DataRowView)this.GetDataContext().PageBindings().Current).Row["pcim"].ToString();
-        var lcPCIM_Select = new RowDuplicator(this.GetDataContext().Settings(), lcPCIM);
+        var lcPCIM_Select = new RowDuplicator(this.GetDataContext().GetHost(), lcPCIM);
         lcPCIM_Select.EditRecord();
-        this.GetDataContext().Settings().GetSettings().Save();
+        this.GetDataContext().GetHost().GetSettings().Save();
         // LoadPages runs last and gets the chosen catalog name, after RowDuplicator and the
         // settings calls.
         this.GetDataContext().LoadPages(lcPCIM);
@@ -188,7 +188,7 @@ internal sealed class MainForm2 : Form
             lcFriendlyName = ((DataRowView)this.GetDataContext().PageBindings().Current).Row["friendlyname"].ToString();
         }
 
-        var lcEdit = new RecordEditor2(this.GetDataContext().Settings());
+        var lcEdit = new RecordEditor2(this.GetDataContext().GetHost());
         lcEdit.SetMode(RecordMode.Edit); //modificar
         lcEdit.SetSourceName(lcPCIM);
         lcEdit.SetSourceDisplay(lcFriendlyName);
@@ -299,7 +299,7 @@ internal sealed class MainForm2 : Form
     //'''</summary>
     //'''<param name="sender">Quien envía</param>
     //'''<param name="e">Argumentos del evento</param>
-    private void cmbModal_Shown(object sender, EventArgs e)
+    private void MainForm2_Shown(object sender, EventArgs e)
     {
         // Lets pending messages, such as painting, run once the form is first shown.
         System.Windows.Forms.Application.DoEvents();
@@ -320,15 +320,15 @@ internal sealed class MainForm2 : Form
     //'''</summary>
     private void deletePCIM()
     {
-        this.GetDataContext().Settings().ShowMessage("");
-        var lcMessageModal = new ConnectionOptions(this.GetDataContext().Settings(), "Eliminar");
+        this.GetDataContext().GetHost().ShowMessage("");
+        var lcMessageModal = new ConnectionOptions(this.GetDataContext().GetHost(), "Eliminar");
         if (!lcMessageModal.ShowConnectionDialog())
             return;
         // Deletion goes ahead only if the dialog returns true and its title, lowercased, is "si".
         // A dialog returning false exits silently, and any other answer reports "Cancelado.".
         if (lcMessageModal.GetTitle().ToLower() != "si")
         {
-            this.GetDataContext().Settings().ShowError("Cancelado.");
+            this.GetDataContext().GetHost().ShowError("Cancelado.");
             return;
         }
 
@@ -338,7 +338,7 @@ internal sealed class MainForm2 : Form
         // while the dialog is open.
         if (!this.GetDataContext().DeleteCurrentPage())
         {
-            this.GetDataContext().Settings().ShowError("Error al eliminar. " + this.GetDataContext().LastError());
+            this.GetDataContext().GetHost().ShowError("Error al eliminar. " + this.GetDataContext().LastError());
             this.Cursor = Cursors.Default;
             return;
         }
@@ -530,7 +530,7 @@ internal sealed class MainForm2 : Form
         this.ShowInTaskbar = false;
         this.Text = StringLookup.Get(-860819778);
         this.Load += new System.EventHandler(this.MainForm2_Load);
-        this.Shown += new System.EventHandler(this.cmbModal_Shown);
+        this.Shown += new System.EventHandler(this.MainForm2_Shown);
         this.mnuVertical.ResumeLayout(false);
         this.mnuVertical.PerformLayout();
         this.pnlTitle.ResumeLayout(false);

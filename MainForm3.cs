@@ -177,16 +177,16 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		// Edits are saved first so Publisher works on the current field values.
 		SaveFields();
 		Cursor = System.Windows.Forms.Cursors.WaitCursor;
-		Publisher doc = new Publisher(GetCurrentRecord().GetHost(), GetCurrentRecord());
+		Publisher publisher = new Publisher(GetCurrentRecord().GetHost(), GetCurrentRecord());
 		GetCurrentRecord().GetHost().ShowMessage(StringLookup.Get(-860824525), false);
-		doc.SetContext(new AppContext(GetCurrentRecord().GetHost(), GetCurrentRecord()));
-		doc.GetContext().BeginSession();
+		publisher.SetContext(new AppContext(GetCurrentRecord().GetHost(), GetCurrentRecord()));
+		publisher.GetContext().BeginSession();
 		if (GetCurrentRecord().GetHost().GetSettings().GetStampOnLock()) {
 			GetCurrentRecord().StampCreated();
 		}
 		GetCurrentRecord().GetHost().ClearStatus();
-		doc.ShowBrowser();
-		doc.GetContext().EndSession();
+		publisher.ShowBrowser();
+		publisher.GetContext().EndSession();
 		Cursor = System.Windows.Forms.Cursors.Default;
 		LoadFields();
 		try {
@@ -213,8 +213,8 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		// Edits are saved before the dialog opens. After a confirmation they are saved again and
 		// Save() runs. The fields are reloaded in both cases.
 		SaveFields();
-		SqlCeImporter doc = new SqlCeImporter(GetCurrentRecord().GetHost(), GetCurrentRecord());
-		if (doc.ShowConfirmation()) {
+		SqlCeImporter importer = new SqlCeImporter(GetCurrentRecord().GetHost(), GetCurrentRecord());
+		if (importer.ShowConfirmation()) {
 			SaveFields();
 			GetCurrentRecord().Save();
 		}
@@ -238,8 +238,8 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 			}
 		}
 		SaveFields();
-		ItemDeleter doc = new ItemDeleter(GetCurrentRecord().GetHost(), GetCurrentRecord());
-		if (doc.DeleteEntries()) {
+		ItemDeleter deleter = new ItemDeleter(GetCurrentRecord().GetHost(), GetCurrentRecord());
+		if (deleter.DeleteEntries()) {
 			SaveFields();
 			GetCurrentRecord().Save();
 		}
@@ -252,11 +252,11 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 
 	private void ShowMessages() {
 		SaveFields();
-		ListSession doc = new ListSession(GetCurrentRecord().GetHost(), GetCurrentRecord());
+		ListSession session = new ListSession(GetCurrentRecord().GetHost(), GetCurrentRecord());
 		// The GetIsNew() flag is passed in before the session runs. Save() runs whatever the session's
 		// outcome.
-		doc.SetReadOnly(GetCurrentRecord().GetIsNew());
-		doc.Run();
+		session.SetReadOnly(GetCurrentRecord().GetIsNew());
+		session.Run();
 		GetCurrentRecord().Save();
 		LoadFields();
 	}
@@ -266,14 +266,14 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 	}
 
 	private void ClearNewFlag() {
-		ConnectionOptions doc = new ConnectionOptions(GetCurrentRecord().GetHost(), StringLookup.Get(-860825313));
-		doc.SetReadOnly(true);
+		ConnectionOptions options = new ConnectionOptions(GetCurrentRecord().GetHost(), StringLookup.Get(-860825313));
+		options.SetReadOnly(true);
 		// The flag is cleared only if the dialog is confirmed, the title matches, and the user
 		// then answers Yes.
-		if (!doc.ShowConnectionDialog()) {
+		if (!options.ShowConnectionDialog()) {
 			return;
 		}
-		if (doc.GetTitle() == StringLookup.Get(-860825331)) {
+		if (options.GetTitle() == StringLookup.Get(-860825331)) {
 			if (GetCurrentRecord().GetHost().ShowMessage(StringLookup.Get(-860825288), string.Empty, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
 				GetCurrentRecord().SetIsNew(false);
 				GetCurrentRecord().SetReceived(DataHelper.GetEmptyDate());
@@ -301,7 +301,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 	}
 
 	private void InitializeComponent() {
-		System.ComponentModel.ComponentResourceManager doc = new System.ComponentModel.ComponentResourceManager(typeof(MainForm3));
+		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm3));
 		this.toolStrip = new System.Windows.Forms.ToolStrip();
 		this.homeButton = new System.Windows.Forms.ToolStripButton();
 		this.homeSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -366,7 +366,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		this.homeButton.BackColor = System.Drawing.Color.WhiteSmoke;
 		this.homeButton.Font = new System.Drawing.Font("MS PGothic", 12f);
 		this.homeButton.ForeColor = System.Drawing.Color.Black;
-		this.homeButton.Image = (System.Drawing.Image)doc.GetObject("ToolbarHome");
+		this.homeButton.Image = (System.Drawing.Image)resources.GetObject("ToolbarHome");
 		this.homeButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 		this.homeButton.ImageTransparentColor = System.Drawing.Color.Magenta;
 		this.homeButton.Name = "ToolStripButton1";
@@ -380,7 +380,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		this.editNameButton.BackColor = System.Drawing.Color.WhiteSmoke;
 		this.editNameButton.Font = new System.Drawing.Font("MS PGothic", 12f);
 		this.editNameButton.ForeColor = System.Drawing.Color.Black;
-		this.editNameButton.Image = (System.Drawing.Image)doc.GetObject("ToolbarModifyNormal");
+		this.editNameButton.Image = (System.Drawing.Image)resources.GetObject("ToolbarModifyNormal");
 		this.editNameButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 		this.editNameButton.ImageTransparentColor = System.Drawing.Color.Magenta;
 		this.editNameButton.Name = "ToolStripButton4";
@@ -393,7 +393,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		this.lockButton.BackColor = System.Drawing.Color.WhiteSmoke;
 		this.lockButton.Font = new System.Drawing.Font("MS PGothic", 12f);
 		this.lockButton.ForeColor = System.Drawing.Color.Black;
-		this.lockButton.Image = (System.Drawing.Image)doc.GetObject("ToolbarLock");
+		this.lockButton.Image = (System.Drawing.Image)resources.GetObject("ToolbarLock");
 		this.lockButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 		this.lockButton.ImageTransparentColor = System.Drawing.Color.Magenta;
 		this.lockButton.Name = "ToolStripButton2";
@@ -406,7 +406,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		this.unlockButton.BackColor = System.Drawing.Color.WhiteSmoke;
 		this.unlockButton.Font = new System.Drawing.Font("MS PGothic", 12f);
 		this.unlockButton.ForeColor = System.Drawing.Color.Black;
-		this.unlockButton.Image = (System.Drawing.Image)doc.GetObject("ToolbarUnlockGreen");
+		this.unlockButton.Image = (System.Drawing.Image)resources.GetObject("ToolbarUnlockGreen");
 		this.unlockButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 		this.unlockButton.ImageTransparentColor = System.Drawing.Color.Magenta;
 		this.unlockButton.Name = "ToolStripButton5";
@@ -419,7 +419,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		this.aboutButton.BackColor = System.Drawing.Color.WhiteSmoke;
 		this.aboutButton.Font = new System.Drawing.Font("MS PGothic", 12f);
 		this.aboutButton.ForeColor = System.Drawing.Color.Black;
-		this.aboutButton.Image = (System.Drawing.Image)doc.GetObject("ToolbarHome");
+		this.aboutButton.Image = (System.Drawing.Image)resources.GetObject("ToolbarHome");
 		this.aboutButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 		this.aboutButton.ImageTransparentColor = System.Drawing.Color.Magenta;
 		this.aboutButton.Name = "ToolStripButton6";
@@ -497,7 +497,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		this.newBadgeFrame.TabStop = false;
 		this.newBadgeFrame.Text = "Shape3";
 		this.sendMessageButton.Font = new System.Drawing.Font("MS PGothic", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 238);
-		this.sendMessageButton.Image = (System.Drawing.Image)doc.GetObject("sendbutton");
+		this.sendMessageButton.Image = (System.Drawing.Image)resources.GetObject("sendbutton");
 		this.sendMessageButton.Location = new System.Drawing.Point(251, 256);
 		this.sendMessageButton.Name = "cmdTinNhan";
 		this.sendMessageButton.Size = new System.Drawing.Size(28, 26);
@@ -545,7 +545,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		this.infoLabel.Name = "Label2";
 		this.infoLabel.Size = new System.Drawing.Size(763, 110);
 		this.infoLabel.TabIndex = 22;
-		this.infoLabel.Text = doc.GetString("Label2.Text");
+		this.infoLabel.Text = resources.GetString("Label2.Text");
 		this.updatedTimeLabel.AutoSize = true;
 		this.updatedTimeLabel.Font = new System.Drawing.Font("MS PGothic", 12f);
 		this.updatedTimeLabel.ForeColor = System.Drawing.Color.Gray;
@@ -678,7 +678,7 @@ internal sealed class MainForm3 : System.Windows.Forms.Form {
 		base.Controls.Add(this.contentPanel);
 		base.Controls.Add(this.toolStrip);
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-		this.Icon = (System.Drawing.Icon)doc.GetObject("$this.Icon");
+		this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
 		this.KeyPreview = true;
 		this.MaximizeBox = false;
 		this.MinimizeBox = false;

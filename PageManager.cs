@@ -18,7 +18,7 @@ internal sealed class PageManager
         this.host = host;
     }
 
-    public AppContext2 Settings()
+    public AppContext2 GetHost()
     {
         return host;
     }

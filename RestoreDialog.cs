@@ -45,7 +45,7 @@ internal sealed class RestoreDialog : Form
         Workspace.SetSourceName(archiveTextBox.Text);
         if (!Workspace.DownloadAndLoad() || !Workspace.ImportRecord())
         {
-            Workspace.GetSettings().ShowError(Workspace.GetLastError());
+            Workspace.GetContext().ShowError(Workspace.GetLastError());
             return;
         }
         DialogResult = DialogResult.OK;

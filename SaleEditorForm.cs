@@ -14,19 +14,19 @@ sealed class SaleEditorForm : Form
 
     public RecordEditor GetOrder()
     {
-        return _DemoCust;
+        return _order;
     }
 
-    public void SetOrder(RecordEditor CurCust)
+    public void SetOrder(RecordEditor order)
     {
-        _DemoCust = CurCust;
+        _order = order;
     }
 
     #endregion
 
     #region Private Members
 
-    private RecordEditor _DemoCust;
+    private RecordEditor _order;
 
     #endregion
 
@@ -149,7 +149,7 @@ sealed class SaleEditorForm : Form
 
     private void InitializeComponent()
     {
-        var AzResources = new System.ComponentModel.ComponentResourceManager(typeof(SaleEditorForm));
+        var resources = new System.ComponentModel.ComponentResourceManager(typeof(SaleEditorForm));
         this.ToolStrip5 = new ToolStrip();
         this.ToolStripLabel1 = new ToolStripLabel();
         this.cmdSave = new System.Windows.Forms.ToolStripButton();
@@ -203,7 +203,7 @@ sealed class SaleEditorForm : Form
         this.cmdSave.BackColor = System.Drawing.Color.WhiteSmoke;
         this.cmdSave.Font = new System.Drawing.Font("Open Sans", 12.0F);
         this.cmdSave.ForeColor = System.Drawing.Color.Black;
-        this.cmdSave.Image = (System.Drawing.Image)AzResources.GetObject("cmdSave.Image");
+        this.cmdSave.Image = (System.Drawing.Image)resources.GetObject("cmdSave.Image");
         this.cmdSave.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
         this.cmdSave.ImageTransparentColor = System.Drawing.Color.Magenta;
         this.cmdSave.Name = "cmdSave";
@@ -220,7 +220,7 @@ sealed class SaleEditorForm : Form
         this.cmdCancel.BackColor = System.Drawing.Color.WhiteSmoke;
         this.cmdCancel.Font = new System.Drawing.Font("Open Sans", 12.0F);
         this.cmdCancel.ForeColor = System.Drawing.Color.Black;
-        this.cmdCancel.Image = (System.Drawing.Image)AzResources.GetObject("cmdCancel.Image");
+        this.cmdCancel.Image = (System.Drawing.Image)resources.GetObject("cmdCancel.Image");
         this.cmdCancel.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
         this.cmdCancel.ImageTransparentColor = System.Drawing.Color.Magenta;
         this.cmdCancel.Name = "cmdCancel";
@@ -470,7 +470,7 @@ sealed class SaleEditorForm : Form
         this.Controls.Add(Panel9);
         this.Controls.Add(ToolStrip5);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-        this.Icon = ((System.Drawing.Icon)AzResources.GetObject("$this.Icon"));
+        this.Icon = ((System.Drawing.Icon)resources.GetObject("$this.Icon"));
         this.KeyPreview = true;
         this.MaximizeBox = false;
         this.MinimizeBox = false;

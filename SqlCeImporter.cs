@@ -11,7 +11,7 @@ using System.Windows.Forms;
 /// </summary>
 internal sealed class SqlCeImporter
 {
-	private AppContext2			settings;               //       Application context holding the working folder and status output.
+	private AppContext2			context;                //       Application context holding the working folder and status output.
 	private RowDuplicator		targetStore;            //       Main database manager.
 	private string				sourceName;             //       Name of the database to be loaded.							This does NOT include the path to the xml file.
 	private System.Data.DataSet	importedData;           //       Dataset that contains the reference database that was loaded and that we are importing the data from (in legacy xml format).
@@ -25,7 +25,7 @@ internal sealed class SqlCeImporter
 	/// 
 	public SqlCeImporter(AppContext2 context, RowDuplicator store)
 	{
-        SetSettings(context);
+        SetContext(context);
         SetTargetStore(store);
 	}
 
@@ -34,13 +34,13 @@ internal sealed class SqlCeImporter
     ///	Application context.
     /// </summary>
     /// 
-    public AppContext2 GetSettings()
+    public AppContext2 GetContext()
     {
-        return settings;
+        return context;
     }
-    public void SetSettings(AppContext2 value)
+    public void SetContext(AppContext2 value)
     {
-        this.settings = value;
+        this.context = value;
     }
 
     /// <summary>
@@ -191,7 +191,7 @@ internal sealed class SqlCeImporter
     {
         bool				result = false;
 
-        string				xmlPath = string.Concat(GetSettings().GetWorkFolder(), StringLookup.Get(-860846792));              //        full path to temporary xml file.
+        string				xmlPath = string.Concat(GetContext().GetWorkFolder(), StringLookup.Get(-860846792));              //        full path to temporary xml file.
 
         // A stale file is removed first so that the existence check after extraction proves this
         // archive produced the file.
@@ -209,7 +209,7 @@ internal sealed class SqlCeImporter
             }
         }
 
-        ZipArchiver			archiver = new ZipArchiver(GetSourceName(), GetSettings().GetWorkFolder());
+        ZipArchiver			archiver = new ZipArchiver(GetSourceName(), GetContext().GetWorkFolder());
         int					passwordSuffix = 1526;
 
         archiver.Password(string.Concat(StringLookup.Get(-860846974), passwordSuffix.ToString()));
@@ -308,7 +308,7 @@ internal sealed class SqlCeImporter
         int					nameIndex, 
 							columnIndex;
 
-        GetSettings().ShowMessage(string.Format(StringLookup.Get(-860845876), tableName), false);
+        GetContext().ShowMessage(string.Format(StringLookup.Get(-860845876), tableName), false);
 
         Application.DoEvents();
 
@@ -383,7 +383,7 @@ internal sealed class SqlCeImporter
             // rows reports only the starting message.
             if (rowCount % 50 == 0)
             {
-                GetSettings().ShowMessage(string.Format(StringLookup.Get(-860842036), tableName, rowCount.ToString()), false);
+                GetContext().ShowMessage(string.Format(StringLookup.Get(-860842036), tableName, rowCount.ToString()), false);
 
                 // DoEvents lets the form repaint during long inserts. UI events can also run while
                 // the import is in progress.
