@@ -153,8 +153,7 @@ internal sealed class ConnectionOptions
 		try
 		{
 			dialog.SetOptions(this);
-			bool flag = dialog.ShowDialog() == DialogResult.OK;
-			if (flag)
+			if (dialog.ShowDialog() == DialogResult.OK)
 			{
 				result = true;
 			}
@@ -163,7 +162,7 @@ internal sealed class ConnectionOptions
 		{
 			if (dialog != null)
 			{
-				((IDisposable)dialog).Dispose();
+				dialog.Dispose();
 			}
 		}
 		return result;

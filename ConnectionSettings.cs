@@ -36,9 +36,7 @@ internal sealed class ConnectionSettings
 
     public AppContext2 GetHost()
     {
-        AppContext2 ret = default;
-        ret = _host;
-        return ret;
+        return _host;
     }
 
     public void SetHost(AppContext2 host)
@@ -53,9 +51,7 @@ internal sealed class ConnectionSettings
 
     public string GetBaseName()
     {
-        string ret = default;
-        ret = _baseName;
-        return ret;
+        return _baseName;
     }
 
     public void SetBaseName(string baseName)
@@ -65,9 +61,7 @@ internal sealed class ConnectionSettings
 
     public bool GetIsNew()
     {
-        bool ret = default;
-        ret = _isNew;
-        return ret;
+        return _isNew;
     }
 
     public void SetIsNew(bool isNew)
@@ -77,9 +71,7 @@ internal sealed class ConnectionSettings
 
     public string GetDisplayName()
     {
-        string ret = default;
-        ret = _displayName;
-        return ret;
+        return _displayName;
     }
 
     public void SetDisplayName(string displayName)
@@ -89,9 +81,7 @@ internal sealed class ConnectionSettings
 
     public string GetTitle()
     {
-        string ret = default;
-        ret = _title;
-        return ret;
+        return _title;
     }
 
     public void SetTitle(string title)
@@ -101,9 +91,7 @@ internal sealed class ConnectionSettings
 
     public string GetDescription()
     {
-        string ret = default;
-        ret = _description;
-        return ret;
+        return _description;
     }
 
     public void SetDescription(string description)
@@ -113,9 +101,7 @@ internal sealed class ConnectionSettings
 
     public bool GetIsLocked()
     {
-        bool ret = default;
-        ret = _isLocked;
-        return ret;
+        return _isLocked;
     }
 
     public void SetIsLocked(bool isLocked)
@@ -125,9 +111,7 @@ internal sealed class ConnectionSettings
 
     public DateTime GetLastModified()
     {
-        DateTime ret = default;
-        ret = _lastModified;
-        return ret;
+        return _lastModified;
     }
 
     public void SetLastModified(DateTime lastModified)
@@ -137,12 +121,10 @@ internal sealed class ConnectionSettings
 
     public string BuildFilePath()
     {
-        string ret = default;
         // With GetDataFolder() returning C:\Data and base name Cat1, this gives C:\Data/Cat1.ICLVer.
         // The separator is joined as written.
         string pcimCompleto = "{0}/{1}.{2}";
-        ret = string.Format(pcimCompleto, this.GetHost().GetDataFolder(), this.GetBaseName(), ConnectionSettings.GetFileExtension());
-        return ret;
+        return string.Format(pcimCompleto, this.GetHost().GetDataFolder(), this.GetBaseName(), ConnectionSettings.GetFileExtension());
     }
 
     public string GetRootElementName()
@@ -152,9 +134,7 @@ internal sealed class ConnectionSettings
 
     public string GetValidationMessage()
     {
-        string ret = default;
-        ret = _validationMessage;
-        return ret;
+        return _validationMessage;
     }
 
     private void SetValidationMessage(string validationMessage)
@@ -189,11 +169,10 @@ internal sealed class ConnectionSettings
     //'''<returns>Verdadero si todo va bien</returns>
     public bool SaveToXml()
     {
-        bool ret = default;
         // Nothing is written when the display name is null or empty. The reason is left in
         // GetValidationMessage.
         if (!this.ValidateSettings())
-            return ret;
+            return false;
         var pcimProfile = new XmlSettingsStore(this.BuildFilePath(), true);
         pcimProfile.SetValue(this.GetRootElementName(), "friendlyname", this.GetDisplayName(), false);
         pcimProfile.SetValue(this.GetRootElementName(), "description", this.GetDescription(), false);
@@ -201,8 +180,7 @@ internal sealed class ConnectionSettings
         pcimProfile.SetValue(this.GetRootElementName(), "datemodified", XmlConvert.ToString(this.GetLastModified(), XmlDateTimeSerializationMode.Local), false);
         // Save runs only after all four keys have been set.
         pcimProfile.Save();
-        ret = true;
-        return ret;
+        return true;
     }
 
     //'''<summary>
@@ -211,12 +189,10 @@ internal sealed class ConnectionSettings
     //'''<returns>Verdadero si todo va bien</returns>
     public bool ConfirmEdit()
     {
-        bool ret = default;
         // This only reports whether the dialog was accepted with OK; it does not save anything.
         if (!this.ShowSettingsDialog())
-            return ret;
-        ret = true;
-        return ret;
+            return false;
+        return true;
     }
 
     //'''<summary>
@@ -225,32 +201,26 @@ internal sealed class ConnectionSettings
     //'''<returns>Verdadero si todo va bien</returns>
     public bool LoadAndEdit()
     {
-        bool ret = default;
         if (!this.LoadFromXml())
         {
             this.GetHost().ShowError(string.Format("El archivo {0} no existe.", this.GetValidationMessage()));
-            return ret;
+            return false;
         }
 
-        ;
         if (!this.ShowSettingsDialog())
-            return ret;
-        ret = true;
-        return ret;
+            return false;
+        return true;
     }
 
     private bool ValidateSettings()
     {
-        bool ret = default;
         if (string.IsNullOrEmpty(this.GetDisplayName()))
         {
             this.SetValidationMessage("El nombre del catálogo no puede estar en blanco.");
-            return ret;
+            return false;
         }
 
-        ;
-        ret = true;
-        return ret;
+        return true;
     }
 
     //'''<summary>
@@ -277,7 +247,6 @@ internal sealed class ConnectionSettings
             lcModal.Dispose();
         }
 
-        ;
         return ret;
     }
 

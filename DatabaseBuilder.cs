@@ -28,9 +28,7 @@ internal sealed class DatabaseBuilder
 
     public AppContext2 GetHost()
     {
-        AppContext2 ret = default;
-        ret = _host;
-        return ret;
+        return _host;
     }
 
     public void SetHost(AppContext2 host)
@@ -40,9 +38,7 @@ internal sealed class DatabaseBuilder
 
     public string GetDatabasePath()
     {
-        string ret = default;
-        ret = _databasePath;
-        return ret;
+        return _databasePath;
     }
 
     public void SetDatabasePath(string databasePath)
@@ -52,9 +48,7 @@ internal sealed class DatabaseBuilder
 
     public string GetErrorMessage()
     {
-        string ret = default;
-        ret = _errorMessage;
-        return ret;
+        return _errorMessage;
     }
 
     private void SetErrorMessage(string errorMessage)
@@ -70,19 +64,16 @@ internal sealed class DatabaseBuilder
     /// <returns>Verdadero si todo va bien</returns>
     public bool Build()
     {
-        bool ret = default;
-        ret = false;
         string defaultPCIM = string.Empty;
-        string aki = string.Empty;
-        // DataHelper.GetNewCatalogName gives either the new base name, which is kept as the database path, or an
-        // error text that becomes the error message.
-        if (!DataHelper.GetNewCatalogName(this.GetHost().GetDataFolder(), out defaultPCIM, out aki))
+        string error = string.Empty;
+        // DataHelper.GetNewCatalogName gives either the new base name, which is kept as the
+        // database path, or an error text that becomes the error message.
+        if (!DataHelper.GetNewCatalogName(this.GetHost().GetDataFolder(), out defaultPCIM, out error))
         {
-            this.SetErrorMessage(aki);
-            return ret;
+            this.SetErrorMessage(error);
+            return false;
         }
 
-        ;
         this.SetDatabasePath(defaultPCIM);
         var lcDownload = new ConnectionSettings(this.GetHost(), this.GetDatabasePath());
         lcDownload.SetTitle("http://www.catalog-server.example");
@@ -91,10 +82,9 @@ internal sealed class DatabaseBuilder
         if (!lcDownload.ConfirmEdit())
         {
             this.SetErrorMessage("No se pudo acceder al servidor o el archivo no existe. Revise su conexión");
-            return ret;
+            return false;
         }
 
-        ;
         // ClearStatus runs on both the success and the failure path below, so it always follows
         // this ShowMessage call unless an exception escapes.
         this.GetHost().ShowMessage("nombrePCIMActivo", false);
@@ -104,20 +94,15 @@ internal sealed class DatabaseBuilder
             // File.Delete does nothing if the file is absent, but throws if its folder does not
             // exist.
             File.Delete(lcDownload.BuildFilePath());
-            return ret;
+            return false;
         }
 
-        ;
         this.GetHost().ClearStatus();
-        ret = true;
-        return ret;
+        return true;
     }
 
     private bool CreateDatabase()
     {
-        bool ret = default;
-        ret = false;
-        bool Continue = default;
         // With GetDataFolder() returning C:\Data and base name Cat1, this gives C:\Data\Cat1.sdf.
         string lcDataSource = string.Format(@"{0}\{1}.sdf", this.GetHost().GetDataFolder(), this.GetDatabasePath());
         SqlCeConnection lcConnection;
@@ -135,12 +120,10 @@ internal sealed class DatabaseBuilder
             catch (Exception ex)
             {
                 this.SetErrorMessage(ex.Message);
-                Continue = ret;
-                return Continue;
+                return false;
             }
         }
 
-        ;
         // Max Database Size is in megabytes, so this database is capped at 256 MB.
         lcConnectionString = string.Format("Data Source={0};Max Database Size=256;persist security info=False;", lcDataSource);
         try
@@ -154,11 +137,9 @@ internal sealed class DatabaseBuilder
         catch (Exception ex)
         {
             this.SetErrorMessage(ex.Message);
-            Continue = ret;
-            return Continue;
+            return false;
         }
 
-        ;
         lcConnection = new SqlCeConnection(lcConnectionString);
         try
         {
@@ -167,11 +148,9 @@ internal sealed class DatabaseBuilder
         catch (Exception ex)
         {
             this.SetErrorMessage("No se pudo abrir la conexión de la base de datos." + ex.Message);
-            Continue = ret;
-            return Continue;
+            return false;
         }
 
-        ;
         try
         {
             lcCommand = lcConnection.CreateCommand();
@@ -183,13 +162,10 @@ internal sealed class DatabaseBuilder
         {
             this.SetErrorMessage("No se pudo crear la tabla de catálogos. Error:" + ex.Message);
             lcConnection.Close();
-            Continue = ret;
-            return Continue;
+            return false;
         }
 
-        ;
         lcConnection.Close();
-        ret = true;
-        return ret;
+        return true;
     }
 }

@@ -23,9 +23,7 @@ public sealed class GuardedTabControl : TabControl
 
     public bool GetAllowSelection()
     {
-        bool ret = default;
-        ret = _allowSelection;
-        return ret;
+        return _allowSelection;
     }
 
     public void SetAllowSelection(bool allowSelection)
@@ -35,9 +33,7 @@ public sealed class GuardedTabControl : TabControl
 
     public int GetSelectedIndex()
     {
-        int ret = default;
-        ret = base.SelectedIndex;
-        return ret;
+        return base.SelectedIndex;
     }
 
     public void SetSelectedIndex(int index)
@@ -51,9 +47,7 @@ public sealed class GuardedTabControl : TabControl
 
     public TabPage GetSelectedTab()
     {
-        TabPage ret = default;
-        ret = base.SelectedTab;
-        return ret;
+        return base.SelectedTab;
     }
 
     public void SetSelectedTab(TabPage tab)
@@ -136,7 +130,6 @@ public sealed class GuardedTabControl : TabControl
             }
         }
 
-        ;
         base.Dispose(disposing);
     }
 }

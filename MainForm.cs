@@ -55,14 +55,11 @@ internal sealed class MainForm : Form
 		// Overrides the caption set in InitializeComponent with the value from the session.
 		this.Text = this.GetSession().GetProductName();
 		this.versionLabel.Text = string.Format(StringLookup.Get(-860846437), this.GetSession().GetVersion());
-		bool flag = this.GetSession().CreateFolder(this.GetSession().GetWorkFolder());
-		if (flag)
+		if (this.GetSession().CreateFolder(this.GetSession().GetWorkFolder()))
 		{
-			bool flag2 = this.GetSession().CreateFolder(this.GetSession().GetDataFolder());
-			if (flag2)
+			if (this.GetSession().CreateFolder(this.GetSession().GetDataFolder()))
 			{
-				bool flag3 = this.GetSession().GetSettings().Load();
-				if (flag3)
+				if (this.GetSession().GetSettings().Load())
 				{
 					result = true;
 				}
@@ -73,8 +70,7 @@ internal sealed class MainForm : Form
 
 	private void MainForm_Load(object sender, EventArgs e)
 	{
-		bool flag = !this.InitializeSession();
-		if (flag)
+		if (!this.InitializeSession())
 		{
 			this.Close();
 			return;
@@ -122,7 +118,7 @@ internal sealed class MainForm : Form
 
 	private void EditConnection()
 	{
-		bool connected = this.GetSession().GetSettings().EditServerAddress();
+		this.GetSession().GetSettings().EditServerAddress();
 	}
 
 	private void HelpButton_Click(object sender, EventArgs e)
@@ -139,8 +135,7 @@ internal sealed class MainForm : Form
 	{
 		// components may be null; base.Dispose must run either way so the child controls are
 		// released.
-		bool flag = disposing && this.components != null;
-		if (flag)
+		if (disposing && this.components != null)
 		{
 			this.components.Dispose();
 		}

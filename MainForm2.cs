@@ -39,9 +39,7 @@ internal sealed class MainForm2 : Form
 
     public PageManager GetDataContext()
     {
-        PageManager ret = default;
-        ret = this._dataContext;
-        return ret;
+        return this._dataContext;
     }
 
     public void SetDataContext(PageManager dataContext)
@@ -77,7 +75,6 @@ internal sealed class MainForm2 : Form
             return;
         }
 
-        ;
         // The new catalog is selected only after LoadPages and the button refresh, because
         // selection reads PageBindings().Current.
         this.GetDataContext().LoadPages(lcPCIMDownload.GetDatabasePath());
@@ -200,7 +197,6 @@ internal sealed class MainForm2 : Form
             this.altaBajaDeBotoneshabilitada();
         }
 
-        ;
         this.Cursor = Cursors.Default;
     }
 
@@ -241,7 +237,7 @@ internal sealed class MainForm2 : Form
     //'''</summary>
     //'''<param name="sender">Quien envía</param>
     //'''<param name="e">Argumentos del evento</param>
-    protected void dgwPaint(object sender, DataGridViewCellPaintingEventArgs e)
+    private void dgwPaint(object sender, DataGridViewCellPaintingEventArgs e)
     {
         // Only the row header cells of data rows are drawn here. Column headers and the top-left
         // corner keep the default painting.
@@ -254,8 +250,7 @@ internal sealed class MainForm2 : Form
                 // makes this cast throw.
                 int i = (bool)lcRowView["currentPCIM"] ? 0 : 1;
                 e.PaintBackground(e.ClipBounds, false);
-                Point point2;
-                point2 = e.CellBounds.Location;
+                Point point2 = e.CellBounds.Location;
                 // The image is drawn 3 px right of and 4 px below the header cell's top-left
                 // corner.
                 point2.X += 3;
@@ -332,7 +327,6 @@ internal sealed class MainForm2 : Form
             return;
         }
 
-        ;
         this.Cursor = Cursors.WaitCursor;
         // DeleteCurrentPage acts on the current row at this point, so the row must not change
         // while the dialog is open.
@@ -343,7 +337,6 @@ internal sealed class MainForm2 : Form
             return;
         }
 
-        ;
         this.altaBajaDeBotoneshabilitada();
         this.Cursor = Cursors.Default;
     }
