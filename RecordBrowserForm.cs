@@ -117,9 +117,8 @@ internal sealed partial class RecordBrowserForm : Form
 
     private void RecordGrid_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
     {
-        DataGridViewCellMouseEventArgs args = e;
         // Row index -1 is the column header row, so a header double-click is ignored.
-        if (args.RowIndex == -1)
+        if (e.RowIndex == -1)
         {
             return;
         }
@@ -251,37 +250,37 @@ internal sealed partial class RecordBrowserForm : Form
     {
         // Key codes: Esc closes, Enter selects, F1 creates, F3 searches, F4 hides search info, F5
         // toggles grouping, F9 opens the list. They are caught here because KeyPreview is set.
-        if (e.KeyValue == 27)
+        if (e.KeyValue == (int)Keys.Escape)
         {
             CloseButton.PerformClick();
         }
 
-        if (e.KeyValue == 13)
+        if (e.KeyValue == (int)Keys.Enter)
         {
             SelectButton.PerformClick();
         }
 
-        if (e.KeyValue == 112)
+        if (e.KeyValue == (int)Keys.F1)
         {
             CreateButton.PerformClick();
         }
 
-        if (e.KeyValue == 114)
+        if (e.KeyValue == (int)Keys.F3)
         {
             SearchButton.PerformClick();
         }
 
-        if (e.KeyValue == 115 & SearchVisible())
+        if (e.KeyValue == (int)Keys.F4 & SearchVisible())
         {
             HideSearchInfo();
         }
 
-        if (e.KeyValue == 116)
+        if (e.KeyValue == (int)Keys.F5)
         {
             ToggleModeButton.PerformClick();
         }
 
-        if (e.KeyValue == 120)
+        if (e.KeyValue == (int)Keys.F9)
         {
             ListButton.PerformClick();
         }

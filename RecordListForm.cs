@@ -177,22 +177,22 @@ internal sealed partial class RecordListForm : Form
     {
         // KeyPreview is set, so these keys reach the form before the grid: 27 Esc, 13 Enter, 112
         // F1, 46 Delete with Shift.
-        if (e.KeyValue == 27)
+        if (e.KeyValue == (int)Keys.Escape)
         {
             toolStripClose.PerformClick();
         }
 
-        if (e.KeyValue == 13)
+        if (e.KeyValue == (int)Keys.Enter)
         {
             toolStripEdit.PerformClick();
         }
 
-        if (e.KeyValue == 112)
+        if (e.KeyValue == (int)Keys.F1)
         {
             toolStripInsert.PerformClick();
         }
 
-        if (e.Shift == true && e.KeyValue == 46)
+        if (e.Shift == true && e.KeyValue == (int)Keys.Delete)
         {
             toolStripDelete.PerformClick();
         }

@@ -87,8 +87,8 @@ sealed class SaleEditorForm : Form
     /// </summary>
     private void SaleEditorForm_KeyDown(object Sender, KeyEventArgs Key)
     {
-        if (Key.KeyValue == 27) cmdCancel.PerformClick();
-        if (Key.KeyValue == 13) cmdSave.PerformClick();
+        if (Key.KeyValue == (int)Keys.Escape) cmdCancel.PerformClick();
+        if (Key.KeyValue == (int)Keys.Enter) cmdSave.PerformClick();
     }
 
     private void cmdSave_Click(object Sender, EventArgs E)
@@ -120,17 +120,15 @@ sealed class SaleEditorForm : Form
     /// </summary>
     private bool _tryFinalSave()
     {
-        bool flag = false;
         if (numPointDisc.GetAmount() > GetOrder().GetHost().GetSettings().GetMaxPointDiscount())
         {
             GetOrder().GetHost().ShowError(string.Format(StringLookup.Get(-860820256), GetOrder().GetHost().GetSettings().GetMaxPointDiscount().ToString()));
-            return flag;
+            return false;
         }
 
         // The order is written only after the limit check, so a rejected value never reaches it.
         GetOrder().SetPointDiscount(numPointDisc.GetAmount());
-        flag = true;
-        return flag;
+        return true;
     }
 
     protected override void Dispose(bool disposing)

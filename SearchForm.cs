@@ -59,7 +59,7 @@ internal sealed class SearchForm : Form {
 
     // Form event handlers
     private void SearchForm_Load(object sender, EventArgs e) {
-        bool loaded = LoadQuery();
+        LoadQuery();
     }
 
     private void SearchForm_Shown(object sender, EventArgs e) {
@@ -92,16 +92,14 @@ internal sealed class SearchForm : Form {
     // See if key down is esc and route to cancel button if it is
     private void SearchForm_KeyDown(object sender, KeyEventArgs e) {
         // KeyPreview is on, so the form sees these keys before the focused text box does.
-        KeyEventArgs keys = e;
-
         // 27 is Esc and 13 is Enter. Both shortcuts go through PerformClick, so they take the same
         // path as a mouse click.
-        if (keys.KeyValue == 27) {
+        if (e.KeyValue == (int)Keys.Escape) {
             cancelButton.PerformClick();
         }
         if (e.Control == true) {
             // Control is held, see what key
-            if (e.KeyValue == 13) {
+            if (e.KeyValue == (int)Keys.Enter) {
                 saveButton.PerformClick();
             }
         }
