@@ -63,8 +63,7 @@ internal sealed partial class RecordBrowserForm : Form
         ToolStrip1.AutoSize = false;
         ToolStrip1.BackColor = Color.WhiteSmoke;
         ToolStrip1.GripStyle = ToolStripGripStyle.Hidden;
-        ToolStripItem[] toolStripItems = new ToolStripItem[] { ToolStripLabel1, SelectButton, ToolStripLabel2, ToolStripSeparator1, CloseButton, ToolStripSeparator2, ToggleModeButton, ToolStripSeparator3, SearchButton, ListButton, ToolStripSeparator4, CreateButton, ToolStripSeparator5 };
-        ToolStrip1.Items.AddRange(toolStripItems);
+        ToolStrip1.Items.AddRange(new ToolStripItem[] { ToolStripLabel1, SelectButton, ToolStripLabel2, ToolStripSeparator1, CloseButton, ToolStripSeparator2, ToggleModeButton, ToolStripSeparator3, SearchButton, ListButton, ToolStripSeparator4, CreateButton, ToolStripSeparator5 });
         ToolStrip1.Location = new Point(0, 0);
         ToolStrip1.Name = StringLookup.Get(-860831659);
         ToolStrip1.ShowItemToolTips = false;

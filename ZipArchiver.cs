@@ -208,14 +208,11 @@ internal sealed class ZipArchiver {
         // A file that does not exist counts as deleted.
         bool deleted = false;
         if (!File.Exists(path)) {
-            deleted = true;
-            return deleted;
+            return true;
         }
         try {
-            string filePath = path;
-
             // Get rid of old file
-            File.Delete(filePath);
+            File.Delete(path);
             deleted = true;
         } catch {
         }
